@@ -390,6 +390,7 @@ namespace Application_Installer
             this.button2.TabIndex = 8;
             this.button2.Text = "E&xit";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.btnExit_Click_1);
             // 
             // ApplicationInstaller
             // 

@@ -1,0 +1,75 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Net;
+using System.Windows.Forms;
+
+namespace Application_Installer
+{
+    /// <summary>
+    /// Installation helpers of DataMigration and AdvancedRxClientName.
+    /// </summary>
+    public static class AdvancedRxInstallationProcess
+    {
+        /// <summary>
+        /// The second fixed drive, else C:, without the trailing backslash ("D:").
+        /// </summary>
+        public static string GetInstallationDrive()
+        {
+            int FixedDriveCounter = 0;
+            string installDriveOnHarddisk = "C:\\";
+            foreach (DriveInfo d in DriveInfo.GetDrives())
+            {
+                if (d.DriveType.ToString() == "Fixed")
+                {
+                    FixedDriveCounter++;
+                    if (FixedDriveCounter > 1)
+                    {
+                        installDriveOnHarddisk = d.Name.ToString();
+                        break;
+                    }
+                }
+            }
+            return installDriveOnHarddisk.TrimEnd('\\');
+        }
+
+        /// <summary>
+        /// Downloads the FtpServer setting + remotePath to the installation drive; errors are
+        /// logged, not thrown.
+        /// </summary>
+        public static void DownloadFileFromFTP(string remotePath, string fileName, RichTextBox txtLog)
+        {
+            try
+            {
+                using (WebClient client = new WebClient())
+                {
+                    client.DownloadFile(ConfigurationManager.AppSettings["FtpServer"] + remotePath, GetInstallationDrive() + "\\" + fileName);
+                }
+                AddLog(txtLog, "Downloaded : " + fileName);
+            }
+            catch (Exception ex)
+            {
+                AddLog(txtLog, "Error in Downloading " + remotePath + " : " + ex.Message);
+            }
+        }
+
+        public static void UnRAR(string archivePath, string destinationFolder, RichTextBox txtLog)
+        {
+            if (ClsGeneral.UnRAR(archivePath, destinationFolder))
+                AddLog(txtLog, "Extracted : " + archivePath);
+            else
+                AddLog(txtLog, "Error in Extracting : " + archivePath);
+        }
+
+        public static string GetSqlPassword()
+        {
+            return "YOUR_SQL_PASSWORD";
+        }
+
+        private static void AddLog(RichTextBox txtLog, string str)
+        {
+            txtLog.Text = str + "\r\n" + txtLog.Text;
+            Application.DoEvents();
+        }
+    }
+}
