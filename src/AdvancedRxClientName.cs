@@ -147,7 +147,7 @@ namespace Application_Installer
         {
             try
             {
-                string link = "http://www.melmerio.us/AdvancedRxPublished/";
+                string link = System.Configuration.ConfigurationManager.AppSettings["ClientListUrl"];
                 // Creating the request sends nothing; only GetResponse in the non-trial branch
                 // contacts the server.
                 HttpWebRequest req = (HttpWebRequest)WebRequest.Create(link);

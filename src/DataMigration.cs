@@ -45,7 +45,7 @@ namespace Application_Installer
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                ServerConStr = "Data Source=203.0.113.10;Initial Catalog=MySecureAdminDB;user=sa;password=YOUR_ADMIN_DB_PASSWORD;";
+                ServerConStr = System.Configuration.ConfigurationManager.AppSettings["AdminDbConnection"];
                 FillClientName();
                 FillServerName(false);
                 // Downloaded backups and export files are stored under this drive, and every later
