@@ -4,7 +4,10 @@ set -e
 cd "$(dirname "$0")/.."
 scripts/setup.sh
 dotnet build tests/Application_Installer.Tests/Application_Installer.Tests.csproj -nologo -v q
-export WINDOWS_DRIVES="$(mktemp -d)/drives"
-export HOME_FOR_TESTS="$(dirname "$WINDOWS_DRIVES")"
+# The tests get their own drives and home folder (desktop, Mono's registry) for each run.
+TESTROOT="$(mktemp -d)"
+export WINDOWS_DRIVES="$TESTROOT/drives"
+mkdir -p "$WINDOWS_DRIVES/C" "$TESTROOT/home"
 source scripts/env.sh
+export DOTNET_CLI_HOME="$HOME" NUGET_PACKAGES="${NUGET_PACKAGES:-$HOME/.nuget/packages}" HOME="$TESTROOT/home"
 xvfb-run -a dotnet test tests/Application_Installer.Tests/Application_Installer.Tests.csproj --no-build -nologo "$@"

@@ -2,12 +2,15 @@
 // a small TDS server on TCP 127.0.0.1:1433 that accepts any login, keeps each database as a
 // SQLite file at its data file path and runs the program's T-SQL after small rewrites
 // (Engine.cs), and a SQL Browser on UDP 127.0.0.1:1434 that answers instance and list requests.
+// Both also listen on the machine's own addresses, where its name resolves.
 //
 //   mono SqlServer.exe [--instance SQLEXPRESS] [--version 10.50.1600.1] [--data FOLDER]
 //
 // The default instance (MSSQLSERVER) answers on the same port as the named one. Paths are
 // Windows paths, resolved through the windrive library that this program runs under.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
@@ -35,12 +38,32 @@ namespace SqlServerStandIn
             }
             Engine.Catalog.Load(DataFolder);
 
-            Thread browser = new Thread(RunBrowser) { IsBackground = true };
-            browser.Start();
+            // 127.0.0.1, and the addresses the machine's name resolves to, so that
+            // "MACHINE\SQLEXPRESS" reaches this server as it reaches a local SQL Server.
+            List<IPAddress> addresses = new List<IPAddress> { IPAddress.Loopback };
+            try
+            {
+                addresses.AddRange(Dns.GetHostEntry(Environment.MachineName).AddressList.Concat(Dns.GetHostAddresses(Environment.MachineName))
+                    .Where(a => a.AddressFamily == AddressFamily.InterNetwork && !addresses.Contains(a)).Distinct());
+            }
+            catch (SocketException) { }
+            List<Thread> threads = new List<Thread>();
+            foreach (IPAddress address in addresses)
+            {
+                TcpListener listener = new TcpListener(address, 1433);
+                listener.Start();
+                UdpClient udp = new UdpClient(new IPEndPoint(address, 1434));
+                threads.Add(new Thread(() => Accept(listener)) { IsBackground = true });
+                threads.Add(new Thread(() => RunBrowser(udp)) { IsBackground = true });
+            }
+            foreach (Thread t in threads) t.Start();
+            Console.WriteLine("SQL Server stand-in " + ServerName + " " + Version + " on " + string.Join(", ", addresses) + " port 1433, data in " + DataFolder);
+            threads[0].Join();
+            return 0;
+        }
 
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 1433);
-            listener.Start();
-            Console.WriteLine("SQL Server stand-in " + ServerName + " " + Version + " on 127.0.0.1:1433, data in " + DataFolder);
+        static void Accept(TcpListener listener)
+        {
             while (true)
             {
                 TcpClient client = listener.AcceptTcpClient();
@@ -72,9 +95,9 @@ namespace SqlServerStandIn
         /// <summary>
         /// SQL Browser: 0x02/0x03 list all instances, 0x04 + name asks for one instance.
         /// </summary>
-        static void RunBrowser()
+        static void RunBrowser(UdpClient udp)
         {
-            using (UdpClient udp = new UdpClient(new IPEndPoint(IPAddress.Loopback, 1434)))
+            using (udp)
             {
                 while (true)
                 {

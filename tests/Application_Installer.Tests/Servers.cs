@@ -41,7 +41,8 @@ namespace Application_Installer.Tests
             ProcessStartInfo info = new ProcessStartInfo(file, arguments) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
             Process p = Process.Start(info);
             p.OutputDataReceived += delegate { };
-            p.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
+            string log = Path.Combine(Path.GetDirectoryName(Drives), "servers.log");
+            p.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (Root) File.AppendAllText(log, e.Data + "\n"); };
             p.BeginOutputReadLine();
             p.BeginErrorReadLine();
             return p;

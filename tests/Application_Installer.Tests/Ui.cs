@@ -28,8 +28,8 @@ namespace Application_Installer.Tests
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            if (!thread.Join(TimeSpan.FromMinutes(5)))
-                throw new TimeoutException("UI thread did not finish; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (IsMessageBox(f) ? " '" + MessageText(f) + "'" : ""))));
+            if (!thread.Join(TimeSpan.FromMinutes(double.Parse(Environment.GetEnvironmentVariable("UI_TIMEOUT_MINUTES") ?? "5"))))
+                throw new TimeoutException("UI thread did not finish; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (IsMessageBox(f) ? " '" + MessageText(f) + "'" : "") + " " + string.Join(" / ", All(f).OfType<RichTextBox>().Select(r => r.Text)))));
             if (failure != null) throw new Exception("UI test failed", failure);
         }
 

@@ -1,0 +1,97 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+
+namespace Application_Installer.Tests
+{
+    /// <summary>
+    /// A user's working folder made for one test: installers and programs are small scripts that
+    /// append "name arguments" to ran.log when they run.
+    /// </summary>
+    sealed class Payload
+    {
+        public readonly string Folder;
+        public readonly string Log;
+
+        public Payload()
+        {
+            // Each job starts from empty drives and an empty desktop.
+            foreach (string d in Directory.GetDirectories(Servers.Drives)) Directory.Delete(d, true);
+            Directory.CreateDirectory(Path.Combine(Servers.Drives, "C"));
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            if (Directory.Exists(desktop)) Directory.Delete(desktop, true);
+            Directory.CreateDirectory(desktop);
+            Folder = Path.Combine(Path.GetTempPath(), "payload" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Log = Path.Combine(Folder, "ran.log");
+            File.WriteAllText(Log, "");
+            Environment.CurrentDirectory = Folder;
+        }
+
+        public string Path_(string relative) { return Path.Combine(Folder, relative); }
+
+        public void File_(string relative, string text)
+        {
+            string path = Path.Combine(Folder, relative);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+        }
+
+        /// <summary>A program or installer this system can start; it records that it ran.</summary>
+        public void Program(string relative)
+        {
+            File_(relative, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + Log + "'\n");
+            Process.Start("chmod", "+x \"" + Path.Combine(Folder, relative) + "\"").WaitForExit();
+        }
+
+        public string[] Ran { get { return File.ReadAllLines(Log); } }
+
+        /// <summary>Waits for a program started without waiting to have run.</summary>
+        public bool WaitRan(string name)
+        {
+            for (int i = 0; i < 200 && !Ran.Any(l => l.StartsWith(name)); i++) Thread.Sleep(50);
+            return Ran.Any(l => l.StartsWith(name));
+        }
+
+        public static string Drive(string windowsPath)
+        {
+            return Path.Combine(Servers.Drives, windowsPath.Substring(0, 1), windowsPath.Substring(3).Replace('\\', '/'));
+        }
+
+        public const string Master = "Data Source=(local);Initial Catalog=master;user=sa;password=x;";
+
+        public static void Sql(string batch, string database = "master")
+        {
+            using (SqlConnection c = new SqlConnection(Master.Replace("master", database)))
+            {
+                c.Open();
+                new SqlCommand(batch, c).ExecuteNonQuery();
+            }
+        }
+
+        public static DataTable Query(string query, string database = "master")
+        {
+            DataTable dt = new DataTable();
+            using (SqlConnection c = new SqlConnection(Master.Replace("master", database)))
+            {
+                new SqlDataAdapter(query, c).Fill(dt);
+            }
+            return dt;
+        }
+
+        /// <summary>A backup made through the stand-in of a database holding the given rows.</summary>
+        public void Backup(string relative, string schemaAndRows)
+        {
+            string path = Path.Combine(Folder, relative);
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            Sql("CREATE DATABASE PayloadBackup");
+            Sql(schemaAndRows, "PayloadBackup");
+            Sql("BACKUP DATABASE PayloadBackup TO DISK = '" + path.Replace("'", "''") + "'");
+            Sql("DROP DATABASE PayloadBackup");
+        }
+    }
+}
