@@ -51,6 +51,8 @@ namespace Application_Installer.Tests
         /// <summary>The SQL Server stand-in with its data in a fresh folder.</summary>
         public static Servers Sql(string version = "10.50.1600.1")
         {
+            // Pooled connections to an earlier test's server are dead.
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
             string data = Path.Combine(Drives, "C", "SqlData" + Guid.NewGuid().ToString("N"));
             return new Servers(Start("mono", "\"" + Path.Combine(Root, "stubs/SqlServer/bin/Debug/net48/SqlServer.exe") + "\" --version " + version + " --data \"" + data + "\""), 1433);
         }
