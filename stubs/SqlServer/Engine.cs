@@ -380,8 +380,8 @@ namespace SqlServerStandIn
                 foreach (string db in attach) NonQuery(c, "ATTACH DATABASE @p0 AS \"" + db + "\"", Existing(db).DataPath);
                 if (system)
                 {
-                    NonQuery(c, "CREATE TEMP TABLE sys_databases (name TEXT, database_id INTEGER, dbid INTEGER, create_date TEXT, crdate TEXT, state_desc TEXT)");
-                    NonQuery(c, "CREATE TEMP TABLE sys_master_files (database_id INTEGER, file_id INTEGER, name TEXT, physical_name TEXT, type INTEGER, type_desc TEXT)");
+                    NonQuery(c, "CREATE TEMP TABLE sys_databases (name TEXT COLLATE NOCASE, database_id INTEGER, dbid INTEGER, create_date TEXT, crdate TEXT, state_desc TEXT)");
+                    NonQuery(c, "CREATE TEMP TABLE sys_master_files (database_id INTEGER, file_id INTEGER, name TEXT COLLATE NOCASE, physical_name TEXT, type INTEGER, type_desc TEXT COLLATE NOCASE)");
                     foreach (DatabaseInfo d in Catalog.All)
                     {
                         NonQuery(c, "INSERT INTO sys_databases VALUES (@p0, @p1, @p1, '2010-04-02 17:35:08', '2010-04-02 17:35:08', 'ONLINE')", d.Name, d.Id);

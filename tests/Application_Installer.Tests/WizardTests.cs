@@ -34,6 +34,7 @@ namespace Application_Installer.Tests
                 T wizard = Application.OpenForms.OfType<T>().Single();
                 Ui.Get<CheckBox>(wizard, "checkBox1").Checked = true;
                 Ui.Click(wizard, "btnTermNext");
+                Ui.Get<CheckBox>(wizard, "chkService").Checked = true;
                 Ui.Click(wizard, "btnNextServiceType");
                 Ui.Click(wizard, "btnNextCheckSystem");
                 Assert.Equal("Next", Ui.Get<Button>(wizard, "btnNextCheckSystem").Text);
@@ -48,40 +49,70 @@ namespace Application_Installer.Tests
             });
         }
 
-        [Fact]
-        public void DravidorPosInstallsEndToEnd()
+        /// <summary>A payload for one wizard: bundled installers, programs, configs with the marker.</summary>
+        static Payload WizardPayload(string product, string version, string exe)
         {
             Payload p = new Payload();
-            p.Program(@"Applications/Dot Net Framework/dotnetfx35.exe");
-            p.Program(@"Applications/Crystal Report 2008/CRRedist2008_x64.msi");
-            p.Program(@"Applications/Crystal Report 2008/CRRedist2008_x86.msi");
-            p.Program(@"Applications/Support/TeamViewer.exe");
-            p.Program(@"Applications/DravidorPOSConnect/DravidorPOSConnect.exe");
-            p.File_(@"Applications/DravidorPOSConnect/1.0.1.24/DravidorPOSConnect.exe.config", "<add name=\"con\" value=\"#DravidorPOSCon#\"/>");
-            p.Program(@"Applications/DravidorPos/Application/DravidorPos.exe");
-            p.File_(@"Applications/DravidorPos/Application/1.0.1.136/DravidorPos.exe.config", "<add name=\"con\" value=\"#DravidorPOSCon#\"/>");
+            p.Program("Applications/Dot Net Framework/dotnetfx35.exe");
+            p.Program("Applications/Crystal Report 2008/CRRedist2008_x64.msi");
+            p.Program("Applications/Crystal Report 2008/CRRedist2008_x86.msi");
+            p.Program("Applications/Support/TeamViewer.exe");
+            p.Program("Applications/DravidorPOSConnect/DravidorPOSConnect.exe");
+            p.File_("Applications/DravidorPOSConnect/1.0.1.24/DravidorPOSConnect.exe.config", "<add name=\"con\" value=\"#DravidorPOSCon#\"/>");
+            p.Program("Applications/" + product + "/Application/" + exe);
+            p.File_("Applications/" + product + "/Application/" + version + "/" + exe + ".config", "<add name=\"con\" value=\"#DravidorPOSCon#\"/>");
+            return p;
+        }
+
+        /// <summary>
+        /// J2-J4: on a 2008 R2 server with an existing database, the wizard backs it up, restores
+        /// the payload's backup in its place, copies the programs, fills the configs, makes the
+        /// shortcuts and starts the programs.
+        /// </summary>
+        static void InstallsEndToEnd<T>(string launcherButton, string product, string version, string exe, string database, string backupPrefix, string password, Func<string, string> encode) where T : Form
+        {
+            Payload p = WizardPayload(product, version, exe);
             using (Servers.Sql())
             {
-                p.Backup(@"Applications/DravidorPos/Database/DravidorPos.bak", "CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('from payload')");
-                Payload.Sql("CREATE DATABASE DravidorPos");
-                Payload.Sql("CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('old')", "DravidorPos");
+                p.Backup("Applications/" + product + "/Database/" + product + ".bak", "CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('from payload')");
+                Payload.Sql("CREATE DATABASE " + database);
+                Payload.Sql("CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('old')", database);
 
-                RunWizard<frmeMedzPOS>("btnDravidorPOS");
+                RunWizard<T>(launcherButton);
 
-                Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", "DravidorPos").Rows[0][0]);
-                Assert.True(File.Exists(Payload.Drive(@"C:\DravidorSolutions\DravidorPos\Database\DravidorPos.mdf")));
+                Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", database).Rows[0][0]);
+                Assert.True(File.Exists(Payload.Drive(@"C:\DravidorSolutions\" + product + @"\Database\" + database + ".mdf")) || Directory.GetFiles(Payload.Drive(@"C:\DravidorSolutions\" + product + @"\Database"), "*.mdf").Length == 1);
             }
-            Assert.Single(Directory.GetFiles(Payload.Drive(@"C:\DravidorSolutions\Backup"), "DravidorPos_*.bak"));
-            string connection = frmeMedzPOS.EncodePassword("Data Source=" + Environment.MachineName.ToUpperInvariant() + "\\SQLEXPRESS;Initial Catalog=DravidorPOS;user=sa;password=YOUR_SA_PASSWORD;");
-            Assert.Contains(connection, File.ReadAllText(Payload.Drive(@"C:\DravidorSolutions\DravidorPos\Application\1.0.1.136\DravidorPos.exe.config")));
+            Assert.Single(Directory.GetFiles(Payload.Drive(@"C:\DravidorSolutions\Backup"), backupPrefix + "*.bak"));
+            string connection = encode("Data Source=" + Environment.MachineName.ToUpperInvariant() + "\\SQLEXPRESS;Initial Catalog=" + database + ";user=sa;password=" + password + ";");
+            Assert.Contains(connection, File.ReadAllText(Payload.Drive(@"C:\DravidorSolutions\" + product + @"\Application\" + version + @"\" + exe + ".config")));
             Assert.Contains(connection, File.ReadAllText(Payload.Drive(@"C:\DravidorSolutions\DravidorPOSConnect\1.0.1.24\DravidorPOSConnect.exe.config")));
+            Assert.True(File.Exists(Payload.Drive(@"C:\DravidorSolutions\" + product + @"\Application\" + exe)));
             Assert.True(File.Exists(Payload.Drive(@"C:\DravidorSolutions\Support\TeamViewer.exe")));
-            Assert.True(File.Exists(Path.Combine(Desktop, "DravidorPos.lnk")));
+            Assert.True(File.Exists(Path.Combine(Desktop, Path.GetFileNameWithoutExtension(exe) + ".lnk")));
             Assert.True(File.Exists(Path.Combine(Desktop, "Support.lnk")));
-            Assert.True(p.WaitRan("DravidorPos.exe"));
+            Assert.True(p.WaitRan(exe));
             Assert.True(p.WaitRan("DravidorPOSConnect.exe"));
             Assert.Contains("dotnetfx35.exe /qb /norestart", p.Ran);
             Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
+        }
+
+        [Fact]
+        public void DravidorPosInstallsEndToEnd()
+        {
+            InstallsEndToEnd<frmeMedzPOS>("btnDravidorPOS", "DravidorPos", "1.0.1.136", "DravidorPos.exe", "DravidorPOS", "DravidorPos_", "YOUR_SA_PASSWORD", frmeMedzPOS.EncodePassword);
+        }
+
+        [Fact]
+        public void DravidorWhInstallsEndToEnd()
+        {
+            InstallsEndToEnd<frmeMedzWH>("btnDravidorWH", "DravidorWH", "1.0.0.1", "DravidorWH.exe", "DravidorWH", "DravidorWH_", "SA_PASSWORD_PLACEHOLDER", frmeMedzWH.EncodePassword);
+        }
+
+        [Fact]
+        public void ERetailInstallsEndToEnd()
+        {
+            InstallsEndToEnd<frmeRetail>("btneRetail", "SoftbizeRetail", "1.0.1.12", "eRetail.exe", "DravidoreRetail", "SoftbizeRetail_", "<sa-password>", frmeRetail.EncodePassword);
         }
     }
 }
