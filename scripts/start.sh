@@ -10,7 +10,7 @@ scripts/setup.sh
 dotnet build Application_Installer.csproj -nologo -v q
 dotnet build stubs/SqlServer/SqlServer.csproj -nologo -v q
 export WINDOWS_DRIVES="${WINDOWS_DRIVES:-$HOME/.local/share/Application_Installer/drives}"
-mkdir -p "$WINDOWS_DRIVES/C"
+mkdir -p "$WINDOWS_DRIVES/C" "$HOME/Desktop"
 source scripts/env.sh
 EXE="$(pwd)/bin/Debug/net48/Application_Installer.exe"
 cd "$HERE"

@@ -97,6 +97,98 @@ namespace Application_Installer.Tests
             Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
         }
 
+        /// <summary>Opens the DravidorPOS wizard from the launcher and walks it to the SQL page.</summary>
+        static frmeMedzPOS PosWizardOnSqlPage()
+        {
+            DravidorInstaller launcher = new DravidorInstaller();
+            launcher.Show();
+            Ui.Click(launcher, "btnDravidorPOS");
+            frmeMedzPOS wizard = Application.OpenForms.OfType<frmeMedzPOS>().Single();
+            Ui.Get<CheckBox>(wizard, "checkBox1").Checked = true;
+            Ui.Click(wizard, "btnTermNext");
+            Ui.Click(wizard, "btnNextServiceType");
+            Ui.Click(wizard, "btnNextCheckSystem");
+            Ui.Click(wizard, "btnNextCheckSystem");
+            Assert.True(Ui.Get<Panel>(wizard, "pnlInstallSql").Visible);
+            return wizard;
+        }
+
+        static string SqlButton(frmeMedzPOS wizard)
+        {
+            return Ui.Get<Button>(wizard, "btnNextInstalSql").Text;
+        }
+
+        [Fact]
+        public void TermsMustBeAcceptedBeforeNext()
+        {
+            Ui.Run(() =>
+            {
+                Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                frmeMedzPOS wizard = new frmeMedzPOS();
+                wizard.Show();
+                Ui.Click(wizard, "btnTermNext");
+                Assert.Contains("Please Accept Term and Conditions.", Ui.Messages);
+                Assert.True(Ui.Get<Panel>(wizard, "pnlTermCondition").Visible);
+                Assert.False(Ui.Get<Panel>(wizard, "pnlServiceType").Visible);
+            });
+        }
+
+        [Fact]
+        public void SqlStepBranches()
+        {
+            Payload p = WizardPayload("DravidorPos", "1.0.1.136", "DravidorPos.exe");
+            using (Servers.Sql())
+            {
+                p.Backup("Applications/DravidorPos/Database/DravidorPos.bak", "CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('from payload')");
+                // A blank login leaves the step on Start.
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f => { if (f is Form2) f.DialogResult = DialogResult.OK; else if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                    frmeMedzPOS wizard = PosWizardOnSqlPage();
+                    Ui.Click(wizard, "btnNextInstalSql");
+                    Assert.Equal("Start", SqlButton(wizard));
+                });
+            }
+
+            // An older server: Yes to the upgrade question runs the bundled 2008 R2 setup.
+            p.Program("Applications/Sql Express 2008r2/SQLEXPRADV_x86_ENU.exe");
+            using (Servers.Sql("10.00.1600.22"))
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, Ui.MessageText(f).Contains("new installation") ? "Yes" : "OK"); });
+                    frmeMedzPOS wizard = PosWizardOnSqlPage();
+                    Ui.Click(wizard, "btnNextInstalSql");
+                    Assert.Contains(Ui.Messages, m => m.Contains("Other Sql Server is already installed"));
+                    Assert.Equal("Next", SqlButton(wizard));
+                });
+                Assert.Contains(p.Ran, l => l.StartsWith("SQLEXPRADV_x86_ENU.exe /QS /ACTION=Install"));
+                Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", "DravidorPOS").Rows[0][0]);
+            }
+
+            // No server: the bundled SQL Express setup (here it starts the stand-in), then the restore.
+            string pid = Path.Combine(p.Folder, "server.pid");
+            p.File_("Applications/Sql Express 2008r2/SQLEXPRADV_x86_ENU.exe", "#!/bin/bash\necho \"$(basename \"$0\") $*\" >> '" + p.Log + "'\n" +
+                "mono '" + Path.Combine(Servers.Root, "stubs/SqlServer/bin/Debug/net48/SqlServer.exe") + "' --data '" + Path.Combine(Servers.Drives, "C", "SqlSetup") + "' >/dev/null 2>&1 &\n" +
+                "echo $! > '" + pid + "'\nfor i in $(seq 300); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && exit 0; sleep 0.1; done\n");
+            System.Data.SqlClient.SqlConnection.ClearAllPools();
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                    frmeMedzPOS wizard = PosWizardOnSqlPage();
+                    Ui.Click(wizard, "btnNextInstalSql");
+                    Assert.True("Next" == SqlButton(wizard), Ui.Get<RichTextBox>(wizard, "txtInstalSql").Text);
+                });
+                Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", "DravidorPOS").Rows[0][0]);
+            }
+            finally
+            {
+                if (File.Exists(pid)) System.Diagnostics.Process.GetProcessById(int.Parse(File.ReadAllText(pid).Trim())).Kill();
+            }
+        }
+
         [Fact]
         public void DravidorPosInstallsEndToEnd()
         {
