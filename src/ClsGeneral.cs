@@ -111,7 +111,7 @@ namespace Application_Installer
         {
             try
             {
-                string folder = Path.GetDirectoryName(localPath);
+                string folder = localPath.Substring(0, Math.Max(localPath.LastIndexOfAny(new char[] { '\\', '/' }), 0));
                 if (folder != "" && !Directory.Exists(folder)) Directory.CreateDirectory(folder);
                 using (WebClient client = new WebClient())
                 {

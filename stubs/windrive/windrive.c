@@ -10,6 +10,9 @@
  * Mono strips the drive from a program it starts ("C:\x\y.exe" runs "/x/y.exe"), and "/" is the
  * one fixed drive, C:, so a lookup or exec of an absolute path that fails with ENOENT is tried
  * again under $WINDOWS_DRIVES/C.
+ * Windows runs any file on its drives without a run bit, and archives unpacked there lose theirs:
+ * access(X_OK) of an existing file under $WINDOWS_DRIVES succeeds, and an exec that fails there
+ * with EACCES gives the file its run bits and tries again.
  * mkdir on a rewritten path also creates the missing parent folders, as Windows callers expect of
  * Directory.CreateDirectory. Build: gcc -shared -fPIC -o windrive.so windrive.c -ldl
  */
@@ -98,10 +101,10 @@ static const char *on_drive_c(const char *path, char *buf)
     return buf;
 }
 
-#define RETRY_ON_C(call, arg) ({ __typeof__(call) r_ = call; char c_buf[PATH_MAX]; \
-    if (r_ == -1 && (arg = on_drive_c(arg, c_buf)) != NULL) { r_ = call; } r_; })
+#define RETRY_ON_C(call, arg) ({ __typeof__(call) r_ = call; \
+    if (r_ == -1 && (arg = on_drive_c(arg, arg##_cbuf)) != NULL) { r_ = call; } r_; })
 
-#define MAP(arg) char arg##_buf[PATH_MAX]; arg = map_path(arg, arg##_buf, NULL)
+#define MAP(arg) char arg##_buf[PATH_MAX], arg##_cbuf[PATH_MAX] __attribute__((unused)); arg = map_path(arg, arg##_buf, NULL)
 
 int open(const char *path, int flags, ...)
 {
@@ -138,7 +141,32 @@ int stat64(const char *path, struct stat64 *st) { REAL(stat64); MAP(path); retur
 int lstat64(const char *path, struct stat64 *st) { REAL(lstat64); MAP(path); return real_lstat64(path, st); }
 int fstatat(int dirfd, const char *path, struct stat *st, int flags) { REAL(fstatat); MAP(path); return real_fstatat(dirfd, path, st, flags); }
 int fstatat64(int dirfd, const char *path, struct stat64 *st, int flags) { REAL(fstatat64); MAP(path); return real_fstatat64(dirfd, path, st, flags); }
-int access(const char *path, int mode) { REAL(access); MAP(path); return RETRY_ON_C(real_access(path, mode), path); }
+static int on_drives(const char *path)
+{
+    const char *root = getenv("WINDOWS_DRIVES");
+    if (!root || !*root) root = "/tmp/windows-drives";
+    return path && strncmp(path, root, strlen(root)) == 0;
+}
+
+int access(const char *path, int mode)
+{
+    REAL(access);
+    MAP(path);
+    int rc = RETRY_ON_C(real_access(path, mode), path);
+    if (rc != 0 && errno == EACCES && (mode & X_OK) && on_drives(path) && real_access(path, F_OK) == 0)
+        return 0;
+    return rc;
+}
+
+static void make_runnable(const char *path)
+{
+    static int (*real_chmod)(const char *, mode_t);
+    static int (*real_stat)(const char *, struct stat *);
+    if (!real_chmod) real_chmod = (int (*)(const char *, mode_t))dlsym(RTLD_NEXT, "chmod");
+    if (!real_stat) real_stat = (int (*)(const char *, struct stat *))dlsym(RTLD_NEXT, "stat");
+    struct stat st;
+    if (real_stat(path, &st) == 0) real_chmod(path, st.st_mode | 0111);
+}
 int faccessat(int dirfd, const char *path, int mode, int flags) { REAL(faccessat); MAP(path); return real_faccessat(dirfd, path, mode, flags); }
 int rmdir(const char *path) { REAL(rmdir); MAP(path); return real_rmdir(path); }
 int unlink(const char *path) { REAL(unlink); MAP(path); return real_unlink(path); }
@@ -156,7 +184,17 @@ int link(const char *from, const char *to) { REAL(link); MAP(from); MAP(to); ret
 int symlink(const char *from, const char *to) { REAL(symlink); MAP(from); MAP(to); return real_symlink(from, to); }
 FILE *fopen(const char *path, const char *mode) { REAL(fopen); MAP(path); return real_fopen(path, mode); }
 FILE *fopen64(const char *path, const char *mode) { REAL(fopen64); MAP(path); return real_fopen64(path, mode); }
-int execve(const char *path, char *const argv[], char *const envp[]) { REAL(execve); MAP(path); return RETRY_ON_C(real_execve(path, argv, envp), path); }
+int execve(const char *path, char *const argv[], char *const envp[])
+{
+    REAL(execve);
+    MAP(path);
+    int rc = RETRY_ON_C(real_execve(path, argv, envp), path);
+    if (rc != 0 && errno == EACCES && on_drives(path)) {
+        make_runnable(path);
+        rc = real_execve(path, argv, envp);
+    }
+    return rc;
+}
 int execv(const char *path, char *const argv[]) { REAL(execv); MAP(path); return RETRY_ON_C(real_execv(path, argv), path); }
 
 int mkdir(const char *path, mode_t mode)

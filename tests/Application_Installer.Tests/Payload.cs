@@ -48,6 +48,28 @@ namespace Application_Installer.Tests
             Process.Start("chmod", "+x \"" + Path.Combine(Folder, relative) + "\"").WaitForExit();
         }
 
+        /// <summary>
+        /// A package on the FTP server, ftp/GARLADORPublished/CommonBoot/name.rar: a ZIP archive
+        /// under the .rar name (SharpCompress opens both by content). Entries ending in .exe or
+        /// .msi are programs that record that they ran.
+        /// </summary>
+        public void Package(string name, params string[] entries)
+        {
+            string path = Path.Combine(Folder, "ftp/GARLADORPublished/CommonBoot", name + ".rar");
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            using (System.IO.Compression.ZipArchive zip = System.IO.Compression.ZipFile.Open(path, System.IO.Compression.ZipArchiveMode.Create))
+            {
+                foreach (string entry in entries)
+                {
+                    string source = Path.Combine(Folder, "entry.tmp");
+                    if (entry.EndsWith(".exe") || entry.EndsWith(".msi")) File.WriteAllText(source, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + Log + "'\n");
+                    else File.Copy(Path.Combine(Folder, entry), source, true);
+                    System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, source, entry);
+                    File.Delete(source);
+                }
+            }
+        }
+
         public string[] Ran { get { return File.ReadAllLines(Log); } }
 
         /// <summary>Waits for a program started without waiting to have run.</summary>
@@ -81,6 +103,13 @@ namespace Application_Installer.Tests
                 new SqlDataAdapter(query, c).Fill(dt);
             }
             return dt;
+        }
+
+        /// <summary>The AdvancedRx database of the tests' data, made through the stand-in.</summary>
+        public static void AdvancedRxDatabase()
+        {
+            Sql("CREATE DATABASE AdvancedRx");
+            Sql(File.ReadAllText(Path.Combine(Servers.Root, "tests/Application_Installer.Tests/Data/AdvancedRx.sql")), "AdvancedRx");
         }
 
         /// <summary>A backup made through the stand-in of a database holding the given rows.</summary>

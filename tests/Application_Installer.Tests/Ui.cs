@@ -30,7 +30,7 @@ namespace Application_Installer.Tests
             thread.Start();
             if (!thread.Join(TimeSpan.FromMinutes(double.Parse(Environment.GetEnvironmentVariable("UI_TIMEOUT_MINUTES") ?? "5"))))
                 throw new TimeoutException("UI thread did not finish; open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + (f.Visible ? "+" : "-") + (IsMessageBox(f) ? " '" + MessageText(f) + "'" : "") + " " + string.Join(" / ", All(f).OfType<RichTextBox>().Select(r => r.Text)))));
-            if (failure != null) throw new Exception("UI test failed", failure);
+            if (failure != null) throw new Exception("UI test failed; messages: " + string.Join(" | ", Messages), failure);
         }
 
         public static T Get<T>(object owner, string field)
@@ -83,7 +83,8 @@ namespace Application_Installer.Tests
         /// <summary>Presses the button whose text, without "&amp;", is caption.</summary>
         public static void Press(Form box, string caption)
         {
-            Button b = All(box).OfType<Button>().First(x => x.Text.Replace("&", "") == caption);
+            Button b = All(box).OfType<Button>().FirstOrDefault(x => x.Text.Replace("&", "") == caption);
+            if (b == null) throw new InvalidOperationException("no button " + caption + " on " + box.GetType().Name + " '" + MessageText(box) + "': " + string.Join(", ", All(box).OfType<Button>().Select(x => x.Text)));
             b.PerformClick();
         }
 
