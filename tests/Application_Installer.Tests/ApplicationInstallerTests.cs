@@ -78,5 +78,145 @@ namespace Application_Installer.Tests
             Assert.Contains(p.Ran, l => l.StartsWith("SQLEXPR_x64_ENU.exe /QS"));
             Assert.True(p.WaitRan("AdvancedRx.exe"));
         }
+    
+        /// <summary>Runs one tab's install button with its packages on the FTP server.</summary>
+        static void InstallTab(Payload p, int tab, string button)
+        {
+            Ui.Run(() =>
+            {
+                Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                ApplicationInstaller installer = OpenTab(tab);
+                Ui.Click(installer, button);
+                Assert.Empty(Ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void ClientSystemInstallsEndToEnd()
+        {
+            Payload p = CommonPayload();
+            p.Package("AdvancedRx", "AdvancedRx.exe");
+            using (Servers.Ftp(p.Folder)) InstallTab(p, 1, "btnCSI");
+            Assert.True(File.Exists(Path.Combine(Desktop, "AdvancedRx.lnk")));
+            Assert.Contains("NetFramework3.5.msi /qb /norestart", p.Ran);
+            Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
+            Assert.True(p.WaitRan("AdvancedRx.exe"));
+        }
+
+        [Fact]
+        public void PosSystemInstallsEndToEnd()
+        {
+            Payload p = CommonPayload();
+            p.Package("AdvancedRx", "AdvancedRx.exe");
+            p.Package("AdvancedPOS", "AdvancedPOS.exe");
+            using (Servers.Ftp(p.Folder)) InstallTab(p, 2, "btnPSI");
+            Assert.True(File.Exists(Path.Combine(Desktop, "AdvancedRx.lnk")));
+            Assert.True(File.Exists(Path.Combine(Desktop, "AdvancedPOS.lnk")));
+            Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
+            Assert.True(p.WaitRan("AdvancedRx.exe"));
+            Assert.True(p.WaitRan("AdvancedPOS.exe"));
+        }
+
+        [Fact]
+        public void FaxSystemInstallsEndToEnd()
+        {
+            Payload p = CommonPayload();
+            p.Package("AdvancedRx", "AdvancedRx.exe");
+            p.Package("AdvancedRxfaxService", "AdvancedRxFaxService.exe");
+            using (Servers.Ftp(p.Folder)) InstallTab(p, 3, "btnFSI");
+            Assert.True(File.Exists(Path.Combine(Desktop, "AdvancedRx.lnk")));
+            Assert.True(File.Exists(Path.Combine(Desktop, "FaxSystem.lnk")));
+            Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
+            Assert.True(p.WaitRan("AdvancedRx.exe"));
+            Assert.True(p.WaitRan("AdvancedRxFaxService.exe"));
+        }
+
+        [Fact]
+        public void SureScriptClientInstallsEndToEnd()
+        {
+            Payload p = CommonPayload();
+            p.Package("AdvancedRx_SSClient", "AdvancedRx.exe");
+            using (Servers.Sql())
+            using (Servers.Ftp(p.Folder))
+            {
+                p.Backup("WinRx.bak", "CREATE TABLE Patient (Name nvarchar(50)); INSERT INTO Patient VALUES ('from package')");
+                p.Package("SS_Client_Restore_DB_19_Mar_2014", "WinRx.bak");
+                Payload.Sql("CREATE DATABASE WinRx");
+                Payload.Sql("CREATE TABLE Patient (Name nvarchar(50)); INSERT INTO Patient VALUES ('old')", "WinRx");
+                InstallTab(p, 4, "btnSSCSI");
+                Assert.Equal("from package", Payload.Query("SELECT Name FROM Patient", "WinRx").Rows[0][0]);
+            }
+            Assert.Single(Directory.GetFiles(Payload.Drive(@"C:\AdvancedRx\Backup"), "WinRx*.bak"));
+            Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\Database\WinRx.mdf")));
+            Assert.True(File.Exists(Path.Combine(Desktop, "SureScriptClient.lnk")));
+            Assert.Contains(p.Ran, l => l.StartsWith("SQLEXPR_x64_ENU.exe /QS"));
+            Assert.True(p.WaitRan("AdvancedRx.exe"));
+        }
+
+        [Fact]
+        public void PackagesDownloadsAndTheSqlLogin()
+        {
+            Payload p = CommonPayload();
+            p.Package("AdvancedRx", "AdvancedRx.exe");
+            string unpacked = Payload.Drive(@"C:\AdvancedRx\AdvancedRx");
+            Directory.CreateDirectory(unpacked);
+            using (Servers.Sql())
+            using (Servers.Ftp(p.Folder))
+            {
+                // A package already unpacked is not downloaded again, and the log says so.
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                    ApplicationInstaller installer = OpenTab(1);
+                    Ui.Click(installer, "btnCSI");
+                    Assert.Contains(@"C:\AdvancedRx\AdvancedRx.rar Already Downloaded or Unzipped already.", Ui.Get<ListBox>(installer, "listBox1").Items.Cast<string>());
+                });
+                Assert.Empty(Directory.GetFiles(unpacked));
+                Assert.False(File.Exists(Payload.Drive(@"C:\AdvancedRx\AdvancedRx.rar")));
+
+                // A package missing on the server.
+                Assert.False(ClsGeneral.DownloadFile("ftp/GARLADORPublished/CommonBoot/Missing.rar", @"C:\AdvancedRx\Missing.rar"));
+                Assert.True(ClsGeneral.DownloadFile("ftp/GARLADORPublished/CommonBoot/AdvancedRx.rar", @"C:\AdvancedRx\Software\AdvancedRx.rar"));
+
+                // The real RAR unpacks with its folders.
+                Assert.True(ClsGeneral.UnRAR(Path.Combine(Servers.Root, "../shared/testdata/Rar.rar"), @"C:\AdvancedRx\RarTest\"));
+                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\тест.txt")));
+                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\exe\test.exe")));
+                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\jpg\test.jpg")));
+
+                // With SQL Native Client installed the login dialog is shown until the server answers.
+                Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist\SQLNCLI10\1033\CurrentVersion").Close();
+                try
+                {
+                    int logins = 0;
+                    Ui.Run(() =>
+                    {
+                        Ui.Answer(f =>
+                        {
+                            Form2 login = f as Form2;
+                            if (login == null || login.DialogResult == DialogResult.OK) return;
+                            logins++;
+                            login.txtServerName.Text = logins == 1 ? "127.0.0.1,1" : "(local)";
+                            login.txtUserName.Text = "sa";
+                            login.DialogResult = DialogResult.OK;
+                        });
+                        ApplicationInstaller installer = new ApplicationInstaller();
+                        installer.Show();
+                        Assert.True((bool)typeof(ApplicationInstaller).GetMethod("InstallSql", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(installer, null));
+                    });
+                    Assert.Equal(2, logins);
+                    Assert.Equal("(local)", ClsGeneral.serverName);
+                }
+                finally
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist");
+                    // Mono keeps opened keys in a cache that outlives their deletion; empty it so
+                    // the other tests see the key absent.
+                    Type handler = typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler");
+                    foreach (string cache in new[] { "key_to_handler", "dir_to_handler" })
+                        ((System.Collections.Hashtable)handler.GetField(cache, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
+                }
+            }
+        }
     }
 }

@@ -23,6 +23,8 @@ namespace Application_Installer.Tests
                 catch (Exception ex) { failure = ex; }
                 finally
                 {
+                    foreach (System.Windows.Forms.Timer timer in timers) timer.Dispose();
+                    timers.Clear();
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList()) f.Dispose();
                 }
             });
@@ -49,6 +51,8 @@ namespace Application_Installer.Tests
         /// <summary>The texts of the message boxes shown since Run started, in order.</summary>
         public static List<string> Messages = new List<string>();
 
+        static readonly List<System.Windows.Forms.Timer> timers = new List<System.Windows.Forms.Timer>();
+
         /// <summary>
         /// While the returned timer runs, the topmost modal form is handed to answer on each tick
         /// until it closes; a message box's text is first added to Messages.
@@ -65,6 +69,7 @@ namespace Application_Installer.Tests
                 answer(top);
             };
             timer.Start();
+            timers.Add(timer);
             return timer;
         }
 
