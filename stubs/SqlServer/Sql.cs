@@ -217,6 +217,7 @@ namespace SqlServerStandIn
                         if (k.Is("SELECT") && prev.Is("UNION", "ALL", "EXCEPT", "INTERSECT")) continues = true;
                         if (k.Is("SELECT", "EXEC", "EXECUTE") && first.Is("INSERT") && !insertHasSource) { continues = true; insertHasSource = true; }
                         if (k.Is("SET") && first.Is("UPDATE", "ALTER")) continues = true;
+                        if (k.Is("INSERT") && prev.Is("BULK")) continues = true;
                         if (k.Is("IF") && prev.Is("TABLE", "VIEW", "PROCEDURE", "PROC", "DATABASE")) continues = true;
                     }
                     if (!continues) break;

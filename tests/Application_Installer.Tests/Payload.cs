@@ -86,13 +86,20 @@ namespace Application_Installer.Tests
 
         public const string Master = "Data Source=(local);Initial Catalog=master;user=sa;password=x;";
 
-        public static void Sql(string batch, string database = "master")
+        /// <summary>Runs a script, batch by batch as split by GO lines.</summary>
+        public static void Sql(string script, string database = "master")
         {
             using (SqlConnection c = new SqlConnection(Master.Replace("master", database)))
             {
                 c.Open();
-                new SqlCommand(batch, c).ExecuteNonQuery();
+                foreach (string batch in System.Text.RegularExpressions.Regex.Split(script, @"^GO\s*$", System.Text.RegularExpressions.RegexOptions.Multiline))
+                    if (batch.Trim() != "") new SqlCommand(batch, c).ExecuteNonQuery();
             }
+        }
+
+        public static string Data(string name)
+        {
+            return File.ReadAllText(Path.Combine(Servers.Root, "tests/Application_Installer.Tests/Data", name));
         }
 
         public static DataTable Query(string query, string database = "master")
@@ -109,7 +116,7 @@ namespace Application_Installer.Tests
         public static void AdvancedRxDatabase()
         {
             Sql("CREATE DATABASE AdvancedRx");
-            Sql(File.ReadAllText(Path.Combine(Servers.Root, "tests/Application_Installer.Tests/Data/AdvancedRx.sql")), "AdvancedRx");
+            Sql(Data("AdvancedRx.sql"), "AdvancedRx");
         }
 
         /// <summary>A backup made through the stand-in of a database holding the given rows.</summary>
