@@ -17,7 +17,7 @@ cd "$HERE"
 
 pids=""
 trap 'kill $pids 2>/dev/null' EXIT
-mono "$SQLSERVER_EXE" --data "$WINDOWS_DRIVES/C/SqlServerData" & pids="$pids $!"
+mono "$SQLSERVER_EXE" & pids="$pids $!"
 env -u LD_PRELOAD /usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -d "$HERE" >/dev/null 2>&1 & pids="$pids $!"
 env -u LD_PRELOAD /usr/bin/python3 -m http.server --bind 127.0.0.1 8080 --directory "$HERE" >/dev/null 2>&1 & pids="$pids $!"
 sleep 1
