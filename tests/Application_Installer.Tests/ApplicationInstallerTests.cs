@@ -86,6 +86,9 @@ namespace Application_Installer.Tests
             {
                 Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
                 ApplicationInstaller installer = OpenTab(tab);
+                // Switching tabs sets the boxes: SQL Server only on the Server and SureScript tabs.
+                Assert.Equal(tab == 4, Ui.Get<CheckBox>(installer, "chkSqlServer").Checked);
+                Assert.True(Ui.Get<CheckBox>(installer, "chkCrystalReport").Checked);
                 Ui.Click(installer, button);
                 Assert.Empty(Ui.Messages);
             });
