@@ -22,7 +22,6 @@ namespace SqlServerStandIn
         {
             lock (gate)
             {
-                if (Environment.GetEnvironmentVariable("SQLSERVER_TRACE") != null) Console.Error.WriteLine("[" + session.Database + "] " + sql);
                 foreach (Statement s in Sql.Parse(sql)) Run(session, s, parameters, emit);
             }
         }
@@ -518,7 +517,8 @@ namespace SqlServerStandIn
                     system = true;
                     o.Add("sys_databases");
                 }
-                else o.Add(string.Join(".", parts.Select((p, n) => n == parts.Count - 1 && t[j - 1].Kind == TokenKind.Word && parts.Count == 1 ? p : Quote(p))));
+                else if (parts.Count > 1 && parts.Last() == "") o.Add(string.Join(".", parts.Take(parts.Count - 1).Select(Quote)) + ".");
+                else o.Add(parts.Count == 1 && k.Kind == TokenKind.Word ? parts[0] : string.Join(".", parts.Select(Quote)));
             }
             string sql = string.Join(" ", o);
             if (limit != null) sql += " LIMIT " + limit;
