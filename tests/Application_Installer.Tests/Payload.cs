@@ -32,8 +32,6 @@ namespace Application_Installer.Tests
             Environment.CurrentDirectory = Folder;
         }
 
-        public string Path_(string relative) { return Path.Combine(Folder, relative); }
-
         public void File_(string relative, string text)
         {
             string path = Path.Combine(Folder, relative);

@@ -101,18 +101,5 @@ namespace Application_Installer.Tests
                 foreach (Control d in All(c)) yield return d;
             }
         }
-
-        /// <summary>Pumps messages until the condition holds or the time is up.</summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 60)
-        {
-            DateTime end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end) return false;
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            return true;
-        }
     }
 }
