@@ -140,14 +140,28 @@ namespace Application_Installer.Tests
             using (Servers.Sql())
             {
                 p.Backup("Applications/DravidorPos/Database/DravidorPos.bak", "CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('from payload')");
-                // A blank login leaves the step on Start.
+                // A blank login leaves the step on Start; "Restore Sql2008R2" with a login restores
+                // and moves to the last page.
                 Ui.Run(() =>
                 {
-                    Ui.Answer(f => { if (f is Form2) f.DialogResult = DialogResult.OK; else if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
+                    int logins = 0;
+                    Ui.Answer(f =>
+                    {
+                        Form2 login = f as Form2;
+                        if (login != null && login.DialogResult == DialogResult.None)
+                        {
+                            if (++logins > 1) login.txtUserName.Text = "sa";
+                            login.DialogResult = DialogResult.OK;
+                        }
+                        else if (Ui.IsMessageBox(f)) Ui.Press(f, "OK");
+                    });
                     frmeMedzPOS wizard = PosWizardOnSqlPage();
                     Ui.Click(wizard, "btnNextInstalSql");
                     Assert.Equal("Start", SqlButton(wizard));
+                    Ui.Click(wizard, "btnRestoreSqlDB");
+                    Assert.True(Ui.Get<Panel>(wizard, "pnlInstallPos").Visible);
                 });
+                Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", "DravidorPOS").Rows[0][0]);
             }
 
             // An older server: Yes to the upgrade question runs the bundled 2008 R2 setup.
