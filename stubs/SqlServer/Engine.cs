@@ -238,11 +238,14 @@ namespace SqlServerStandIn
 
         #region Procedures
 
+        /// <summary>Each database keeps its procedures' text in this table of its own file.</summary>
+        const string ProceduresTable = "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)";
+
         static void CreateProcedure(TdsSession session, Statement s)
         {
             using (SqliteConnection c = Open(Existing(session.Database).DataPath))
             {
-                NonQuery(c, "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)");
+                NonQuery(c, ProceduresTable);
                 if (s.Tokens[0].Is("CREATE"))
                 {
                     using (SqliteCommand cmd = new SqliteCommand("SELECT COUNT(*) FROM __procedures WHERE name = @p0", c))
@@ -260,7 +263,7 @@ namespace SqlServerStandIn
         {
             using (SqliteConnection c = Open(Existing(session.Database).DataPath))
             {
-                NonQuery(c, "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)");
+                NonQuery(c, ProceduresTable);
                 NonQuery(c, "DELETE FROM __procedures WHERE name = @p0", name);
             }
         }
@@ -270,7 +273,7 @@ namespace SqlServerStandIn
             string body = null;
             using (SqliteConnection c = Open(Existing(session.Database).DataPath))
             {
-                NonQuery(c, "CREATE TABLE IF NOT EXISTS __procedures (name TEXT PRIMARY KEY COLLATE NOCASE, body TEXT)");
+                NonQuery(c, ProceduresTable);
                 using (SqliteCommand cmd = new SqliteCommand("SELECT body FROM __procedures WHERE name = @p0", c))
                 {
                     cmd.Parameters.AddWithValue("@p0", name);

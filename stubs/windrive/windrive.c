@@ -58,6 +58,18 @@ static void make_dirs(char *path, int last)
     if (last) real_mkdir(path, 0777);
 }
 
+static const char *drives_root(void)
+{
+    const char *root = getenv("WINDOWS_DRIVES");
+    return root && *root ? root : "/tmp/windows-drives";
+}
+
+static int on_drives(const char *path)
+{
+    const char *root = drives_root();
+    return path && strncmp(path, root, strlen(root)) == 0;
+}
+
 /* Returns path itself when nothing changes, else buf. drive_out tells whether a drive matched. */
 static const char *map_path(const char *path, char *buf, int *drive_out)
 {
@@ -69,8 +81,7 @@ static const char *map_path(const char *path, char *buf, int *drive_out)
     }
     if (!drive && !strchr(path, '\\')) return path;
     if (drive) {
-        const char *root = getenv("WINDOWS_DRIVES");
-        if (!root || !*root) root = "/tmp/windows-drives";
+        const char *root = drives_root();
         char letter = drive[0] >= 'a' ? drive[0] - 32 : drive[0];
         snprintf(buf, PATH_MAX, "%s/%c", root, letter);
         struct stat st;
@@ -93,11 +104,9 @@ static const char *map_path(const char *path, char *buf, int *drive_out)
 /* The same path under drive C, for a second try after ENOENT; NULL when there is none. */
 static const char *on_drive_c(const char *path, char *buf)
 {
-    const char *root = getenv("WINDOWS_DRIVES");
-    if (!root || !*root) root = "/tmp/windows-drives";
-    if (!path || path[0] != '/' || strncmp(path, root, strlen(root)) == 0 || errno != ENOENT)
+    if (!path || path[0] != '/' || on_drives(path) || errno != ENOENT)
         return NULL;
-    snprintf(buf, PATH_MAX, "%s/C%s", root, path);
+    snprintf(buf, PATH_MAX, "%s/C%s", drives_root(), path);
     return buf;
 }
 
@@ -141,13 +150,6 @@ int stat64(const char *path, struct stat64 *st) { REAL(stat64); MAP(path); retur
 int lstat64(const char *path, struct stat64 *st) { REAL(lstat64); MAP(path); return real_lstat64(path, st); }
 int fstatat(int dirfd, const char *path, struct stat *st, int flags) { REAL(fstatat); MAP(path); return real_fstatat(dirfd, path, st, flags); }
 int fstatat64(int dirfd, const char *path, struct stat64 *st, int flags) { REAL(fstatat64); MAP(path); return real_fstatat64(dirfd, path, st, flags); }
-static int on_drives(const char *path)
-{
-    const char *root = getenv("WINDOWS_DRIVES");
-    if (!root || !*root) root = "/tmp/windows-drives";
-    return path && strncmp(path, root, strlen(root)) == 0;
-}
-
 int access(const char *path, int mode)
 {
     REAL(access);

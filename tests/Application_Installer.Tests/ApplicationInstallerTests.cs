@@ -29,7 +29,7 @@ namespace Application_Installer.Tests
             Payload p = new Payload();
             string dotnet = Payload.Drive(@"C:\Applications\Dot Net Framework\NetFramework3.5.msi");
             Directory.CreateDirectory(Path.GetDirectoryName(dotnet));
-            File.WriteAllText(dotnet, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + p.Log + "'\n");
+            File.WriteAllText(dotnet, p.ProgramText);
             p.Package("CRRedist2008_x64", "CRRedist2008_x64.msi");
             p.Package("CRRedist2008_x86", "CRRedist2008_x86.msi");
             p.Package("SQLEXPR_x64_ENU", "SQLEXPR_x64_ENU.exe");

@@ -39,10 +39,16 @@ namespace Application_Installer.Tests
             File.WriteAllText(path, text);
         }
 
+        /// <summary>A script that appends its name and arguments to ran.log.</summary>
+        public string ProgramText
+        {
+            get { return "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + Log + "'\n"; }
+        }
+
         /// <summary>A program or installer this system can start; it records that it ran.</summary>
         public void Program(string relative)
         {
-            File_(relative, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + Log + "'\n");
+            File_(relative, ProgramText);
             Process.Start("chmod", "+x \"" + Path.Combine(Folder, relative) + "\"").WaitForExit();
         }
 
@@ -60,7 +66,7 @@ namespace Application_Installer.Tests
                 foreach (string entry in entries)
                 {
                     string source = Path.Combine(Folder, "entry.tmp");
-                    if (entry.EndsWith(".exe") || entry.EndsWith(".msi")) File.WriteAllText(source, "#!/bin/sh\necho \"$(basename \"$0\") $*\" >> '" + Log + "'\n");
+                    if (entry.EndsWith(".exe") || entry.EndsWith(".msi")) File.WriteAllText(source, ProgramText);
                     else File.Copy(Path.Combine(Folder, entry), source, true);
                     System.IO.Compression.ZipFileExtensions.CreateEntryFromFile(zip, source, entry);
                     File.Delete(source);
