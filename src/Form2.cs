@@ -12,5 +12,17 @@ namespace Application_Installer
         {
             InitializeComponent();
         }
+
+        /// <summary>Closed other than by OK, the boxes are left empty: the callers read that as a cancelled login.</summary>
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            if (DialogResult != DialogResult.OK)
+            {
+                txtServerName.Text = "";
+                txtUserName.Text = "";
+                txtPassword.Text = "";
+            }
+            base.OnFormClosed(e);
+        }
     }
 }

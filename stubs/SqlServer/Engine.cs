@@ -126,6 +126,7 @@ namespace SqlServerStandIn
 
         static void CheckFolder(string path, int number)
         {
+            if (path.Trim() == "") throw new SqlError(5105, "A file activation error occurred. The physical file name '' may be incorrect.");
             string folder = path.Substring(0, Math.Max(path.LastIndexOfAny(new[] { '\\', '/' }), 0));
             if (folder != "" && !Directory.Exists(folder))
                 throw new SqlError(number, "Directory lookup for the file \"" + path + "\" failed with the operating system error 3(The system cannot find the path specified.).");

@@ -140,8 +140,11 @@ namespace Application_Installer.Tests
             using (Servers.Sql())
             {
                 p.Backup("Applications/DravidorPos/Database/DravidorPos.bak", "CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('from payload')");
-                // A blank login leaves the step on Start; "Restore Sql2008R2" with a login restores
-                // and moves to the last page.
+                Payload.Sql("CREATE DATABASE DravidorPOS");
+                Payload.Sql("CREATE TABLE Item (Name nvarchar(50)); INSERT INTO Item VALUES ('old')", "DravidorPOS");
+                // Cancel in the login dialog, with a user name typed, restores nothing: on Start
+                // the step stays on Start and asks to restore by hand, "Restore Sql2008R2" stays on
+                // the page. "Restore Sql2008R2" with a login then restores and moves to the last page.
                 Ui.Run(() =>
                 {
                     int logins = 0;
@@ -150,14 +153,20 @@ namespace Application_Installer.Tests
                         Form2 login = f as Form2;
                         if (login != null && login.DialogResult == DialogResult.None)
                         {
-                            if (++logins > 1) login.txtUserName.Text = "sa";
-                            login.DialogResult = DialogResult.OK;
+                            login.txtUserName.Text = "sa";
+                            if (++logins < 3) Ui.Press(login, "Cancel");
+                            else login.DialogResult = DialogResult.OK;
                         }
                         else if (Ui.IsMessageBox(f)) Ui.Press(f, "OK");
                     });
                     frmeMedzPOS wizard = PosWizardOnSqlPage();
                     Ui.Click(wizard, "btnNextInstalSql");
                     Assert.Equal("Start", SqlButton(wizard));
+                    Assert.Contains("Restore Database manually.", Ui.Get<RichTextBox>(wizard, "txtInstalSql").Text);
+                    Ui.Click(wizard, "btnRestoreSqlDB");
+                    Assert.True(Ui.Get<Panel>(wizard, "pnlInstallSql").Visible);
+                    Assert.False(Directory.Exists(Payload.Drive(@"C:\DravidorSolutions\Backup")));
+                    Assert.Equal("old", Payload.Query("SELECT Name FROM Item", "DravidorPOS").Rows[0][0]);
                     Ui.Click(wizard, "btnRestoreSqlDB");
                     Assert.True(Ui.Get<Panel>(wizard, "pnlInstallPos").Visible);
                 });
@@ -166,8 +175,26 @@ namespace Application_Installer.Tests
 
             // An older server: Yes to the upgrade question runs the bundled 2008 R2 setup.
             p.Program("Applications/Sql Express 2008r2/SQLEXPRADV_x86_ENU.exe");
+            p.File_("Applications/DravidorPos/Database/DBStruct/DravidorPos.sql", "CREATE TABLE Item (Name nvarchar(50))");
             using (Servers.Sql("10.00.1600.22"))
             {
+                // No to the upgrade and Yes to the scripts: the query tool is started on the
+                // first DBStruct script.
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f =>
+                    {
+                        Form2 login = f as Form2;
+                        if (login != null) { login.txtUserName.Text = "sa"; login.DialogResult = DialogResult.OK; }
+                        else if (Ui.IsMessageBox(f)) Ui.Press(f, Ui.MessageText(f).Contains("new installation") ? "No" : Ui.MessageText(f).Contains("Manually") ? "Yes" : "OK");
+                    });
+                    frmeMedzPOS wizard = PosWizardOnSqlPage();
+                    Ui.Click(wizard, "btnNextInstalSql");
+                    string log = Ui.Get<RichTextBox>(wizard, "txtInstalSql").Text;
+                    Assert.Contains("DravidorPos.sql and ", log);
+                    Assert.DoesNotContain("Cannot find", log);
+                    Assert.Equal("Next", SqlButton(wizard));
+                });
                 Ui.Run(() =>
                 {
                     Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, Ui.MessageText(f).Contains("new installation") ? "Yes" : "OK"); });
