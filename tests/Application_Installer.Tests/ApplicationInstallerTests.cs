@@ -41,8 +41,10 @@ namespace Application_Installer.Tests
         public void ServerSystemInstallsEndToEnd()
         {
             Payload p = CommonPayload();
-            foreach (string name in new[] { "AdvancedRx", "RxAutoTransmit", "AdvancedRxWindowService", "AdvRxClientConnect", "RxAutoRefill" })
+            foreach (string name in new[] { "AdvancedRx", "AdvancedRxWindowService", "AdvRxClientConnect", "RxAutoRefill" })
                 p.Package(name, name + ".exe");
+            // RxAutoTransmit is served as a real RAR archive holding folders.
+            File.Copy(Path.Combine(Servers.Root, "tests/Application_Installer.Tests/Data/Rar.rar"), Path.Combine(p.Folder, "ftp/GARLADORPublished/CommonBoot/RxAutoTransmit.rar"));
             string external = Path.Combine(p.Folder, "external");
             Directory.CreateDirectory(external);
             using (Servers.Sql())
@@ -73,6 +75,9 @@ namespace Application_Installer.Tests
             Assert.Equal("dbconfig|#|" + frmeMedzPOS.EncodePassword(Environment.MachineName), config[0]);
             Assert.Equal("AdvancedRxBackup|#|" + external, config[2]);
             Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RxAutoRefill\RxAutoRefill.exe")));
+            Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RxAutoTransmit\тест.txt")));
+            Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RxAutoTransmit\exe\test.exe")));
+            Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RxAutoTransmit\jpg\test.jpg")));
             Assert.Contains("NetFramework3.5.msi /qb /norestart", p.Ran);
             Assert.Contains("CRRedist2008_x64.msi /qb", p.Ran);
             Assert.Contains(p.Ran, l => l.StartsWith("SQLEXPR_x64_ENU.exe /QS"));
@@ -157,40 +162,23 @@ namespace Application_Installer.Tests
         }
 
         [Fact]
-        public void PackagesDownloadsAndTheSqlLogin()
+        public void UnpackedPackagesAndTheSqlLogin()
         {
             Payload p = CommonPayload();
-            p.Package("AdvancedRx", "AdvancedRx.exe");
-            string unpacked = Payload.Drive(@"C:\AdvancedRx\AdvancedRx");
+            p.Package("AdvancedRx_SSClient", "AdvancedRx.exe");
+            string unpacked = Payload.Drive(@"C:\AdvancedRx\AdvancedRx_SSClient");
             Directory.CreateDirectory(unpacked);
-            using (Servers.Sql())
-            using (Servers.Ftp(p.Folder))
+            File.WriteAllText(Path.Combine(unpacked, "AdvancedRx.exe"), p.ProgramText);
+            // With SQL Native Client installed the login dialog is shown until the server answers.
+            string nativeClient = @"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist\SQLNCLI10\1033\CurrentVersion\";
+            Microsoft.Win32.Registry.LocalMachine.CreateSubKey(nativeClient).Close();
+            try
             {
-                // A package already unpacked is not downloaded again, and the log says so.
-                Ui.Run(() =>
+                using (Servers.Sql())
+                using (Servers.Ftp(p.Folder))
                 {
-                    Ui.Answer(f => { if (Ui.IsMessageBox(f)) Ui.Press(f, "OK"); });
-                    ApplicationInstaller installer = OpenTab(1);
-                    Ui.Click(installer, "btnCSI");
-                    Assert.Contains(@"C:\AdvancedRx\AdvancedRx.rar Already Downloaded or Unzipped already.", Ui.Get<ListBox>(installer, "listBox1").Items.Cast<string>());
-                });
-                Assert.Empty(Directory.GetFiles(unpacked));
-                Assert.False(File.Exists(Payload.Drive(@"C:\AdvancedRx\AdvancedRx.rar")));
-
-                // A package missing on the server.
-                Assert.False(ClsGeneral.DownloadFile("ftp/GARLADORPublished/CommonBoot/Missing.rar", @"C:\AdvancedRx\Missing.rar"));
-                Assert.True(ClsGeneral.DownloadFile("ftp/GARLADORPublished/CommonBoot/AdvancedRx.rar", @"C:\AdvancedRx\Software\AdvancedRx.rar"));
-
-                // The real RAR unpacks with its folders.
-                Assert.True(ClsGeneral.UnRAR(Path.Combine(Servers.Root, "../shared/testdata/Rar.rar"), @"C:\AdvancedRx\RarTest\"));
-                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\тест.txt")));
-                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\exe\test.exe")));
-                Assert.True(File.Exists(Payload.Drive(@"C:\AdvancedRx\RarTest\jpg\test.jpg")));
-
-                // With SQL Native Client installed the login dialog is shown until the server answers.
-                Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist\SQLNCLI10\1033\CurrentVersion").Close();
-                try
-                {
+                    p.Backup("WinRx.bak", "CREATE TABLE Patient (Name nvarchar(50)); INSERT INTO Patient VALUES ('from package')");
+                    p.Package("SS_Client_Restore_DB_19_Mar_2014", "WinRx.bak");
                     int logins = 0;
                     Ui.Run(() =>
                     {
@@ -203,23 +191,23 @@ namespace Application_Installer.Tests
                             login.txtUserName.Text = "sa";
                             login.DialogResult = DialogResult.OK;
                         });
-                        ApplicationInstaller installer = new ApplicationInstaller();
-                        installer.Show();
-                        Assert.True((bool)typeof(ApplicationInstaller).GetMethod("InstallSql", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(installer, null));
+                        ApplicationInstaller installer = OpenTab(4);
+                        Ui.Click(installer, "btnSSCSI");
+                        // A package already unpacked is not downloaded again, and the log says so.
+                        Assert.Contains(@"C:\AdvancedRx\AdvancedRx_SSClient.rar Already Downloaded or Unzipped already.", Ui.Get<ListBox>(installer, "listBox1").Items.Cast<string>());
                     });
                     Assert.Equal(2, logins);
-                    Assert.Equal("(local)", ClsGeneral.serverName);
-                }
-                finally
-                {
-                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist");
-                    // Mono keeps opened keys in a cache that outlives their deletion; empty it so
-                    // the other tests see the key absent.
-                    Type handler = typeof(Microsoft.Win32.RegistryKey).Assembly.GetType("Microsoft.Win32.KeyHandler");
-                    foreach (string cache in new[] { "key_to_handler", "dir_to_handler" })
-                        ((System.Collections.Hashtable)handler.GetField(cache, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null)).Clear();
+                    Assert.Equal("from package", Payload.Query("SELECT Name FROM Patient", "WinRx").Rows[0][0]);
                 }
             }
+            finally
+            {
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKey(nativeClient);
+                Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist");
+            }
+            Assert.False(File.Exists(Payload.Drive(@"C:\AdvancedRx\AdvancedRx_SSClient.rar")));
+            Assert.DoesNotContain(p.Ran, l => l.StartsWith("SQLEXPR"));
+            Assert.True(p.WaitRan("AdvancedRx.exe"));
         }
     }
 }

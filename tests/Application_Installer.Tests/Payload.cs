@@ -19,10 +19,13 @@ namespace Application_Installer.Tests
 
         public Payload()
         {
-            // Each job starts from empty drives and an empty desktop.
+            // Each job starts from empty drives and an empty desktop, both in the temporary root
+            // that scripts/test.sh makes (WINDOWS_DRIVES and HOME under it).
+            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+            if (Servers.Drives == null || !desktop.StartsWith(Path.GetDirectoryName(Servers.Drives) + "/"))
+                throw new InvalidOperationException("Run the tests with scripts/test.sh: the desktop " + desktop + " is not in the tests' temporary root.");
             foreach (string d in Directory.GetDirectories(Servers.Drives)) Directory.Delete(d, true);
             Directory.CreateDirectory(Path.Combine(Servers.Drives, "C"));
-            string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             if (Directory.Exists(desktop)) Directory.Delete(desktop, true);
             Directory.CreateDirectory(desktop);
             Folder = Path.Combine(Path.GetTempPath(), "payload" + Guid.NewGuid().ToString("N"));

@@ -40,10 +40,11 @@ namespace Application_Installer.Tests
             return (T)owner.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>Clicks a control as the user would, even on a panel that is not in front.</summary>
+        /// <summary>Clicks a control as the user would; fails when the user cannot see or use it.</summary>
         public static void Click(object owner, string field)
         {
             Control c = Get<Control>(owner, field);
+            if (!c.Visible || !c.Enabled) throw new InvalidOperationException(field + " is " + (c.Visible ? "disabled" : "hidden"));
             typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
             Application.DoEvents();
         }
