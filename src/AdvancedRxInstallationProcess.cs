@@ -1,7 +1,5 @@
 using System;
-using System.Configuration;
 using System.IO;
-using System.Net;
 using System.Windows.Forms;
 
 namespace Application_Installer
@@ -39,18 +37,10 @@ namespace Application_Installer
         /// </summary>
         public static void DownloadFileFromFTP(string remotePath, string fileName, RichTextBox txtLog)
         {
-            try
-            {
-                using (WebClient client = new WebClient())
-                {
-                    client.DownloadFile(ConfigurationManager.AppSettings["FtpServer"] + remotePath, GetInstallationDrive() + "\\" + fileName);
-                }
+            if (ClsGeneral.DownloadFile(remotePath, GetInstallationDrive() + "\\" + fileName))
                 AddLog(txtLog, "Downloaded : " + fileName);
-            }
-            catch (Exception ex)
-            {
-                AddLog(txtLog, "Error in Downloading " + remotePath + " : " + ex.Message);
-            }
+            else
+                AddLog(txtLog, "Error in Downloading " + remotePath);
         }
 
         public static void UnRAR(string archivePath, string destinationFolder, RichTextBox txtLog)

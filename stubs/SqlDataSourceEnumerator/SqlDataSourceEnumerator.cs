@@ -28,7 +28,7 @@ namespace System.Data.Sql
             dt.Columns.Add("IsClustered", typeof(string));
             dt.Columns.Add("Version", typeof(string));
 
-            string browser = ConfigurationManager.AppSettings["SqlBrowser"] ?? "127.0.0.1";
+            string browser = ConfigurationManager.AppSettings["SqlBrowser"];
             using (UdpClient udp = new UdpClient())
             {
                 udp.Client.ReceiveTimeout = 2000;

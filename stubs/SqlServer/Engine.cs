@@ -1,8 +1,8 @@
 // Part of the SQL Server stand-in (see Program.cs): runs a batch. Server statements (CREATE,
-// ALTER and DROP DATABASE, BACKUP, RESTORE, BULK INSERT, procedures, USE) are done here; every
-// other statement goes to the database's SQLite file after small rewrites: [names], dbo. and
-// three-part names (other databases are ATTACHed), sys.databases and sys.master_files,
-// SERVERPROPERTY, GETDATE, ISNULL, LEN, TOP, IDENTITY.
+// ALTER and DROP DATABASE, BACKUP, RESTORE, BULK INSERT, procedures, sp_executesql) are done
+// here; every other statement goes to the database's SQLite file after small rewrites: [names],
+// dbo. and three-part names (other databases are ATTACHed), sys.databases, sysdatabases and
+// sys.master_files, SERVERPROPERTY, OBJECT_ID, GETDATE, ISNULL, IDENTITY.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -23,14 +23,6 @@ namespace SqlServerStandIn
             lock (gate)
             {
                 foreach (Statement s in Sql.Parse(sql)) Run(session, s, parameters, emit);
-            }
-        }
-
-        public static void RunProcedure(TdsSession session, string name, Dictionary<string, object> parameters, Action<StatementResult> emit)
-        {
-            lock (gate)
-            {
-                CallProcedure(session, name, parameters, emit);
             }
         }
 
@@ -68,14 +60,8 @@ namespace SqlServerStandIn
             else if (w0 == "RESTORE" && w1 == "FILELISTONLY") { emit(new StatementResult { Set = FileList(StringAfter(t, "DISK")) }); return; }
             else if (w0 == "RESTORE") Restore(t);
             else if (w0 == "BULK") { emit(BulkInsert(session, t)); return; }
-            else if (w0 == "USE") session.Database = Existing(NameAt(t, 1)).Name;
             else if ((w0 == "EXEC" || w0 == "EXECUTE") && w1 == "SP_EXECUTESQL") { ExecuteSql(session, t, parameters, emit); return; }
-            else if (w0 == "EXEC" || w0 == "EXECUTE") { CallProcedure(session, NameAt(t, 1), parameters, emit); return; }
             else if (t.Count == 1 && t[0].IsIdentifier) { CallProcedure(session, t[0].Text, parameters, emit); return; }
-            else if (w0 == "SET" || w0 == "PRINT" || w0 == "COMMIT" || w0 == "ROLLBACK" || (w0 == "BEGIN" && (w1 == "TRAN" || w1 == "TRANSACTION"))) { }
-            else if (w0 == "TRUNCATE") { emit(Sqlite(session, Sql.Tokenize("DELETE FROM").Concat(t.Skip(2)).ToList(), parameters)); return; }
-            else if (w0 == "DROP" && (w1 == "PROC" || w1 == "PROCEDURE")) DropProcedure(session, NameAt(t, 2));
-            else if (w0 == "DECLARE" || w0 == "WHILE" || w0 == "RETURN") throw new SqlError(102, "The stand-in does not support " + w0 + ".", 15);
             else { emit(Sqlite(session, t, parameters)); return; }
             emit(new StatementResult());
         }
@@ -257,15 +243,6 @@ namespace SqlServerStandIn
                     }
                 }
                 NonQuery(c, "INSERT OR REPLACE INTO __procedures VALUES (@p0, @p1)", s.ProcedureName, s.ProcedureBody);
-            }
-        }
-
-        static void DropProcedure(TdsSession session, string name)
-        {
-            using (SqliteConnection c = Open(Existing(session.Database).DataPath))
-            {
-                NonQuery(c, ProceduresTable);
-                NonQuery(c, "DELETE FROM __procedures WHERE name = @p0", name);
             }
         }
 
@@ -451,7 +428,6 @@ namespace SqlServerStandIn
         {
             system = false;
             List<string> o = new List<string>();
-            string limit = null;
             bool skipPrimaryKey = false;
             for (int i = 0; i < t.Count; i++)
             {
@@ -473,9 +449,7 @@ namespace SqlServerStandIn
                     continue;
                 }
                 if (call && k.Is("GETDATE")) { o.Add("datetime('now','localtime')"); i += 2; continue; }
-                if (call && k.Is("DB_NAME")) { o.Add("'" + session.Database + "'"); i += 2; continue; }
                 if (call && k.Is("ISNULL")) { o.Add("IFNULL"); continue; }
-                if (call && k.Is("LEN")) { o.Add("LENGTH"); continue; }
                 if (call && k.Is("IDENTITY"))
                 {
                     if (o.Count > 0 && (o[o.Count - 1].Equals("int", StringComparison.OrdinalIgnoreCase) || o[o.Count - 1].Equals("bigint", StringComparison.OrdinalIgnoreCase)))
@@ -486,12 +460,6 @@ namespace SqlServerStandIn
                     continue;
                 }
                 if (skipPrimaryKey && k.Is("PRIMARY") && i + 1 < t.Count && t[i + 1].Is("KEY")) { i++; skipPrimaryKey = false; continue; }
-                if (k.Is("TOP") && o.Count > 0 && o[o.Count - 1].Equals("SELECT", StringComparison.OrdinalIgnoreCase))
-                {
-                    if (i + 1 < t.Count && t[i + 1].IsSymbol("(")) { limit = t[i + 2].Text; i += 3; }
-                    else { limit = t[i + 1].Text; i += 1; }
-                    continue;
-                }
                 int j = i;
                 List<string> parts = Sql.ReadName(t, ref j);
                 i = j - 1;
@@ -524,9 +492,7 @@ namespace SqlServerStandIn
                 else if (parts.Count > 1 && parts.Last() == "") o.Add(string.Join(".", parts.Take(parts.Count - 1).Select(Quote)) + ".");
                 else o.Add(parts.Count == 1 && k.Kind == TokenKind.Word ? parts[0] : string.Join(".", parts.Select(Quote)));
             }
-            string sql = string.Join(" ", o);
-            if (limit != null) sql += " LIMIT " + limit;
-            return sql;
+            return string.Join(" ", o);
         }
 
         static string ServerProperty(string name)
@@ -535,9 +501,6 @@ namespace SqlServerStandIn
             {
                 case "SERVERNAME": return "'" + Program.ServerName + "'";
                 case "PRODUCTVERSION": return "'" + Program.Version + "'";
-                case "MACHINENAME": return "'" + Environment.MachineName.ToUpperInvariant() + "'";
-                case "INSTANCENAME": return Program.ServerName.Contains("\\") ? "'" + Program.Instance + "'" : "NULL";
-                case "EDITION": return "'Express Edition'";
                 default: return "NULL";
             }
         }

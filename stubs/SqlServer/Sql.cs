@@ -39,7 +39,7 @@ namespace SqlServerStandIn
 
     static class Sql
     {
-        static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "BACKUP", "RESTORE", "IF", "ELSE", "BEGIN", "END", "EXEC", "EXECUTE", "DECLARE", "SET", "BULK", "USE", "TRUNCATE", "PRINT", "WHILE", "RETURN", "COMMIT", "ROLLBACK" };
+        static readonly string[] Starters = { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "ALTER", "DROP", "BACKUP", "RESTORE", "IF", "ELSE", "BEGIN", "END", "EXEC", "EXECUTE", "SET", "BULK" };
 
         public static List<Token> Tokenize(string sql)
         {
@@ -158,7 +158,7 @@ namespace SqlServerStandIn
                 }
                 return s;
             }
-            if (t[i].Is("BEGIN") && !(i + 1 < t.Count && t[i + 1].Is("TRAN", "TRANSACTION")))
+            if (t[i].Is("BEGIN"))
             {
                 i++;
                 s.Block = ParseList(sql, t, ref i, true);

@@ -189,24 +189,17 @@ namespace SqlServerStandIn
         {
             int start = SkipHeaders(m);
             string sql = Encoding.Unicode.GetString(m, start, m.Length - start);
-            Execute(sql, new Dictionary<string, object>(), false, null);
+            Execute(sql, new Dictionary<string, object>(), false);
         }
 
+        /// <summary>An RPC request: sp_executesql, which SqlClient sends for a command with parameters.</summary>
         void Rpc(byte[] m)
         {
             int p = SkipHeaders(m);
             int nameLen = BitConverter.ToUInt16(m, p); p += 2;
-            string proc;
-            if (nameLen == 0xFFFF)
-            {
-                int id = BitConverter.ToUInt16(m, p); p += 2;
-                proc = id == 10 ? "sp_executesql" : "#" + id;
-            }
-            else
-            {
-                proc = Ucs2(m, p, nameLen); p += nameLen * 2;
-            }
-            p += 2; // option flags
+            if (nameLen != 0xFFFF || BitConverter.ToUInt16(m, p) != 10)
+                throw new NotSupportedException("The stand-in takes sp_executesql alone by RPC.");
+            p += 2 + 2; // procedure id, option flags
             List<KeyValuePair<string, object>> args = new List<KeyValuePair<string, object>>();
             while (p < m.Length)
             {
@@ -217,27 +210,18 @@ namespace SqlServerStandIn
                 args.Add(new KeyValuePair<string, object>(name, value));
             }
             Dictionary<string, object> parameters = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
-            if (proc == "sp_executesql")
-            {
-                for (int i = 2; i < args.Count; i++) parameters[args[i].Key] = args[i].Value;
-                Execute(args.Count > 0 ? Convert.ToString(args[0].Value) : "", parameters, true, null);
-            }
-            else
-            {
-                foreach (var a in args) parameters[a.Key] = a.Value;
-                Execute(null, parameters, true, proc);
-            }
+            for (int i = 2; i < args.Count; i++) parameters[args[i].Key] = args[i].Value;
+            Execute(args.Count > 0 ? Convert.ToString(args[0].Value) : "", parameters, true);
         }
 
-        void Execute(string sql, Dictionary<string, object> parameters, bool rpc, string procedure)
+        void Execute(string sql, Dictionary<string, object> parameters, bool rpc)
         {
             MemoryStream r = new MemoryStream();
             List<StatementResult> results = new List<StatementResult>();
             bool failed = false;
             try
             {
-                if (procedure != null) Engine.RunProcedure(this, procedure, parameters, results.Add);
-                else Engine.ExecuteBatch(this, sql, parameters, results.Add);
+                Engine.ExecuteBatch(this, sql, parameters, results.Add);
             }
             catch (SqlError e)
             {

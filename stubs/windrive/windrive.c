@@ -70,10 +70,9 @@ static int on_drives(const char *path)
     return path && strncmp(path, root, strlen(root)) == 0;
 }
 
-/* Returns path itself when nothing changes, else buf. drive_out tells whether a drive matched. */
-static const char *map_path(const char *path, char *buf, int *drive_out)
+/* Returns path itself when nothing changes, else buf. */
+static const char *map_path(const char *path, char *buf)
 {
-    if (drive_out) *drive_out = 0;
     if (!path) return path;
     const char *drive = NULL;
     for (const char *p = path; *p; p++) {
@@ -92,7 +91,6 @@ static const char *map_path(const char *path, char *buf, int *drive_out)
         const char *rest = drive[2] ? drive + 2 : "";
         if (*rest && *rest != '\\' && *rest != '/') buf[n++] = '/';
         snprintf(buf + n, PATH_MAX - n, "%s", rest);
-        if (drive_out) *drive_out = 1;
     } else {
         snprintf(buf, PATH_MAX, "%s", path);
     }
@@ -113,7 +111,7 @@ static const char *on_drive_c(const char *path, char *buf)
 #define RETRY_ON_C(call, arg) ({ __typeof__(call) r_ = call; \
     if (r_ == -1 && (arg = on_drive_c(arg, arg##_cbuf)) != NULL) { r_ = call; } r_; })
 
-#define MAP(arg) char arg##_buf[PATH_MAX], arg##_cbuf[PATH_MAX] __attribute__((unused)); arg = map_path(arg, arg##_buf, NULL)
+#define MAP(arg) char arg##_buf[PATH_MAX], arg##_cbuf[PATH_MAX] __attribute__((unused)); arg = map_path(arg, arg##_buf)
 
 int open(const char *path, int flags, ...)
 {
@@ -203,7 +201,7 @@ int mkdir(const char *path, mode_t mode)
 {
     REAL(mkdir);
     char buf[PATH_MAX];
-    const char *mapped = map_path(path, buf, NULL);
+    const char *mapped = map_path(path, buf);
     int rc = real_mkdir(mapped, mode);
     if (rc != 0 && errno == ENOENT && mapped != path) {
         make_dirs(buf, 0);
