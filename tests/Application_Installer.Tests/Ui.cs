@@ -43,9 +43,9 @@ namespace Application_Installer.Tests
         /// <summary>Clicks a control as the user would; fails when the user cannot see or use it.</summary>
         public static void Click(object owner, string field)
         {
-            Control c = Get<Control>(owner, field);
-            if (!c.Visible || !c.Enabled) throw new InvalidOperationException(field + " is " + (c.Visible ? "disabled" : "hidden"));
-            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(c, new object[] { EventArgs.Empty });
+            Button b = Get<Button>(owner, field);
+            if (!b.Visible || !b.Enabled) throw new InvalidOperationException(field + " is " + (b.Visible ? "disabled" : "hidden"));
+            b.PerformClick();
             Application.DoEvents();
         }
 
