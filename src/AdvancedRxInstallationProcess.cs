@@ -51,9 +51,12 @@ namespace Application_Installer
                 AddLog(txtLog, "Error in Extracting : " + archivePath);
         }
 
+        /// <summary>
+        /// The sa password of the AdvancedRx servers, from the SqlPassword setting.
+        /// </summary>
         public static string GetSqlPassword()
         {
-            return "YOUR_SQL_PASSWORD";
+            return System.Configuration.ConfigurationManager.AppSettings["SqlPassword"];
         }
 
         private static void AddLog(RichTextBox txtLog, string str)

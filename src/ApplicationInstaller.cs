@@ -102,7 +102,12 @@ namespace Application_Installer
                         else
                         {
                             ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                            ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chbFiles.Items[i].ToString() + ".rar", localUnzipPath);
+                            if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chbFiles.Items[i].ToString() + ".rar", localUnzipPath))
+                            {
+                                File.Delete(localZippath);
+                                Directory.Delete(localUnzipPath, true);
+                                ExitApplication("Extracting Error " + localZippath);
+                            }
                         }
                     }
                     else
@@ -129,7 +134,6 @@ namespace Application_Installer
 
             #region DatabaseChanges
 
-            ClsGeneral.DatabasePassword = "";            
             if (!ClsGeneral.ExecuteQuery("update RX_PhrmRxProsessing set DataBaseBackupPath=' C:\\AdvancedRx\\AdvancedRxShared\\DBBackup',ScanRxPath=' C:\\AdvancedRx\\AdvancedRxShared\\ScanRx',BarCodeRxPath=' C:\\AdvancedRx\\AdvancedRxShared\\Barcode',DrugImagePath=' C:\\AdvancedRx\\AdvancedRxShared\\DrugImage'".ToUpper())) ExitApplication("");
             if (!ClsGeneral.ExecuteQuery("update RX_Pharmacy set Name='',Address='',City='',Zip='',EmailId='',Phone='',Fax='',NCPDP='',npi='',DEA=''".ToUpper())) ExitApplication("Problem in Pharmacy Update Details !");
             if (!ClsGeneral.ExecuteQuery("insert into RX_User(UserID,PCChargeUserID,FirstName,LastName,Username,Rph_Initials,Pass,Address,City,Status,Created_Date,Modified_Date,UserType) values('TU',1,'USER','TEST','TEST,USER','TU','202cb962ac59075b964b07152d234b70','TEST ADDRESS','TEST CITY',1,GETDATE(),GETDATE(),2)".ToUpper())) ExitApplication("");
@@ -139,7 +143,7 @@ namespace Application_Installer
             #endregion
 
             #region Run Application
-            System.Diagnostics.Process.Start(@"C:\AdvancedRx\AdvancedRx\AdvancedRx.exe");
+            if (File.Exists(@"C:\AdvancedRx\AdvancedRx\AdvancedRx.exe")) System.Diagnostics.Process.Start(@"C:\AdvancedRx\AdvancedRx\AdvancedRx.exe");
             #endregion
         }
 
@@ -200,6 +204,7 @@ namespace Application_Installer
                         if (!ClsGeneral.InstallApplication(@"C:\AdvancedRx\Software\CRRedist2008_x64.msi", "/qb"))
                             return false;
                     }
+                    else return false;
                     status = true;
                 }
                 else //X86_Platform
@@ -216,6 +221,7 @@ namespace Application_Installer
                         if (!ClsGeneral.InstallApplication(@"C:\AdvancedRx\Software\CRRedist2008_x86.msi", "/qb"))
                             return false;
                     }
+                    else return false;
                     status = true;
                 }
             }
@@ -256,10 +262,11 @@ namespace Application_Installer
                     {
                         if (!ClsGeneral.InstallApplication(@"C:\AdvancedRx\Software\SQLEXPR32_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" " +
                                         "/SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" " +
-                                        "/SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"<SA_PASSWORD>\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\"" +
+                                        "/SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"" + System.Configuration.ConfigurationManager.AppSettings["AdvancedRxSaPassword"] + "\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\"" +
                                         " /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\""))
                             return false;
                     }   
+                    else return false;
                 }
                 else //X64 Platform
                 {
@@ -272,10 +279,11 @@ namespace Application_Installer
                     {
                         if (!ClsGeneral.InstallApplication(@"C:\AdvancedRx\Software\SQLEXPR_x64_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" " +
                                         "/SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" " +
-                                        "/SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"<SA_PASSWORD>\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\"" +
+                                        "/SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"" + System.Configuration.ConfigurationManager.AppSettings["AdvancedRxSaPassword"] + "\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\"" +
                                         " /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\""))
                             return false;
                     }
+                    else return false;
                 }
                 #endregion              
 
@@ -308,7 +316,6 @@ namespace Application_Installer
                 ClsGeneral.serverName = testDialog.txtServerName.Text.Trim();
                 ClsGeneral.databaseUserName = testDialog.txtUserName.Text.Trim();
                 ClsGeneral.DatabasePassword = testDialog.txtPassword.Text.Trim();
-                ClsGeneral.DatabasePassword = "Master";
             }
             else
             {
@@ -355,7 +362,12 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chksscsi.Items[i].ToString() + ".rar", localUnzipPath);
+                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chksscsi.Items[i].ToString() + ".rar", localUnzipPath))
+                                {
+                                    File.Delete(localZippath);
+                                    Directory.Delete(localUnzipPath, true);
+                                    ExitApplication("Extracting Error " + localZippath);
+                                }
                             }
                         }
                         else
@@ -390,7 +402,7 @@ namespace Application_Installer
                         string logicalname = dt.Rows[0]["LogicalName"].ToString();
                         if (!ClsGeneral.ExecuteQuery("IF EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'WinRx' ) " +
                             "BEGIN " +
-                            "BACKUP DATABASE [WinRx] TO DISK='C:\\\\AdvancedRx\\\\Backup\\\\WinRx" + DateTime.Now.ToString("ddmmyyy_hhmmss") + ".bak';" +
+                            "BACKUP DATABASE [WinRx] TO DISK='C:\\\\AdvancedRx\\\\Backup\\\\WinRx" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".bak';" +
                             "END " +
                             "RESTORE DATABASE WinRX FROM DISK = '" + backfile.Replace("'", "''") + "' " +
                             "WITH MOVE '" + logicalname.Replace("'", "''") + "' " +
@@ -451,7 +463,12 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkFSI.Items[i].ToString() + ".rar", localUnzipPath);
+                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkFSI.Items[i].ToString() + ".rar", localUnzipPath))
+                                {
+                                    File.Delete(localZippath);
+                                    Directory.Delete(localUnzipPath, true);
+                                    ExitApplication("Extracting Error " + localZippath);
+                                }
                             }
                         }
                         else
@@ -522,7 +539,12 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkPSI.Items[i].ToString() + ".rar", localUnzipPath);
+                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkPSI.Items[i].ToString() + ".rar", localUnzipPath))
+                                {
+                                    File.Delete(localZippath);
+                                    Directory.Delete(localUnzipPath, true);
+                                    ExitApplication("Extracting Error " + localZippath);
+                                }
                             }
                         }
                         else
@@ -593,7 +615,12 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkCSI.Items[i].ToString() + ".rar", localUnzipPath);
+                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkCSI.Items[i].ToString() + ".rar", localUnzipPath))
+                                {
+                                    File.Delete(localZippath);
+                                    Directory.Delete(localUnzipPath, true);
+                                    ExitApplication("Extracting Error " + localZippath);
+                                }
                             }
                         }
                         else

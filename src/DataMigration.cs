@@ -93,8 +93,8 @@ namespace Application_Installer
 
                 // Both strings are rebuilt here from the current selection so every later step
                 // targets the same server.
-                DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=YOUR_SQL_PASSWORD;";
-                AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=YOUR_SQL_PASSWORD;";
+                DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
+                AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
 
                 AddLog("Creating Data Migration DB Schema......................" + DateTime.Now.ToString());
                 // AddLog just reset the cursor, so the wait cursor is set again before each long
@@ -253,8 +253,8 @@ namespace Application_Installer
         {
             if (ddlSqlServerName.SelectedIndex > 0)
             {
-                DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=YOUR_SQL_PASSWORD;";
-                AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=YOUR_SQL_PASSWORD;";
+                DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
+                AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
             }
         }
 
@@ -460,7 +460,6 @@ namespace Application_Installer
                 }
                 catch (Exception ex)
                 {
-                    AddLog("Query [ " + query + " ] Execute Error : " + ex.Message.ToString());
                     throw ex;
                 }
                 finally { conn.Close(); }
@@ -474,8 +473,8 @@ namespace Application_Installer
 
         /// <summary>
         /// This returns "" only when no server is selected. Otherwise it tries the master database
-        /// with the fixed login and falls back to the local default instance with Windows
-        /// authentication. The fallback string is returned even if that connection also fails. It
+        /// with the sa login and falls back to Windows authentication on the same server. The
+        /// fallback string is returned even if that connection also fails. It
         /// always overwrites DataMigrationConStr and AdvrxConStr.
         /// </summary>
         private string ReturnConnString(string query)
@@ -486,9 +485,9 @@ namespace Application_Installer
                 return "";
             }
             string conString = "";
-            conString = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=master;user=sa;password=YOUR_SQL_PASSWORD;";
-            DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=YOUR_SQL_PASSWORD;";
-            AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=YOUR_SQL_PASSWORD;";
+            conString = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=master;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
+            DataMigrationConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=DataMigrationDB;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
+            AdvrxConStr = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Initial Catalog=AdvancedRx;user=sa;password=" + AdvancedRxInstallationProcess.GetSqlPassword() + ";";
 
             try
             {
@@ -502,7 +501,7 @@ namespace Application_Installer
                 }
                 catch
                 {
-                    conString = "Data Source=(local);Integrated Security=True;";
+                    conString = "Data Source=" + ddlSqlServerName.SelectedValue.ToString() + ";Integrated Security=True;";
                     conn = new SqlConnection(conString);
                     cmd1 = new SqlCommand(query, conn);
                     cmd1.CommandTimeout = 500;

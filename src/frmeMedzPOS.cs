@@ -48,7 +48,7 @@ namespace Application_Installer
         /// </summary>
         string BackupdatabaseName = "Master";
         string databaseUserName = "sa";
-        string DatabasePassword = "YOUR_SA_PASSWORD";
+        string DatabasePassword = System.Configuration.ConfigurationManager.AppSettings["DravidorPosSaPassword"];
         /// <summary>
         /// Saved once a database has been created, and used as a fallback when the local instance
         /// name cannot be read.
@@ -993,7 +993,7 @@ namespace Application_Installer
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Arrow;
-                btnNextCheckSystem.Text = "Start";
+                btnNextInstalSql.Text = "Start";
                 ApplicationLog(txtInstalSql, ex.Message);
                 btnNextInstalSql.Focus();
                 btnNextInstalSql.Select();
@@ -1030,6 +1030,7 @@ namespace Application_Installer
                             {
                                 con.Open();
                                 ExecuteQuery("IF Not EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'DravidorPos') begin Create Database DravidorPOS end " + "", connectionString);
+                                con.Close();
                                 break;
                             }
                             catch (Exception ex)
@@ -1129,10 +1130,9 @@ namespace Application_Installer
                 {
                     // This is an unattended setup of the default instance (MSSQLSERVER) in mixed
                     // authentication mode. It adds the current Windows user as SQL administrator
-                    // and enables TCP and named pipes. The sa password given here has to match
-                    // DatabasePassword, which the connection strings use unless the dialog changes
-                    // it.
-                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + "\\Applications\\Sql Express 2008r2\\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"YOUR_SA_PASSWORD\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtCheckingSystem))
+                    // and enables TCP and named pipes. The sa password given here is DatabasePassword,
+                    // which the connection strings use.
+                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + "\\Applications\\Sql Express 2008r2\\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"" + DatabasePassword + "\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtInstalSql))
                     {
                         //check sql condition and creating db by query.
                         string connectionString = "Data Source=" + serverName + ";Initial Catalog=" + databaseName + ";user=" + databaseUserName + ";password=" + DatabasePassword + ";";
@@ -1172,6 +1172,7 @@ namespace Application_Installer
                             ApplicationLog(txtInstalSql, "Error in Sql Installation : " + ex.Message.ToString());
                             return false;
                         }
+                        finally { con.Close(); }
                     }
                     else
                     {
@@ -1247,6 +1248,7 @@ namespace Application_Installer
                                     databaseConnString = connectionString;
                                     ApplicationLog(txtInstalSql, "Database Created..!!");
                                     ApplicationLog(txtInstalSql, "Sql express Logged in..!!");
+                                    return true;
                                 }
                                 else
                                 {
@@ -1298,7 +1300,7 @@ namespace Application_Installer
                 if (ExecuteQuery("   IF EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'DravidorPos' ) " +
                     "BEGIN" +
                     " ALTER DATABASE [DravidorPos] SET Single_User WITH Rollback Immediate" +
-                    " BACKUP DATABASE [DravidorPos] TO DISK='" + SqlLiteral(installtionDrive) + "\\DravidorSolutions\\Backup\\DravidorPos_" + DateTime.Now.ToString("ddmmyyy_hhmmss") + ".bak';" +
+                    " BACKUP DATABASE [DravidorPos] TO DISK='" + SqlLiteral(installtionDrive) + "DravidorSolutions\\Backup\\DravidorPos_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".bak';" +
                     "END" +
                     " RESTORE DATABASE DravidorPos" +
                     " FROM DISK = '" + SqlLiteral(bkpname) + "'" +

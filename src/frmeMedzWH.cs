@@ -77,7 +77,7 @@ namespace Application_Installer
         private string databaseName = "Master";
         private string BackupdatabaseName = "Master";
         private string databaseUserName = "sa";
-        private string DatabasePassword = "SA_PASSWORD_PLACEHOLDER";
+        private string DatabasePassword = System.Configuration.ConfigurationManager.AppSettings["DravidorWHSaPassword"];
         private string databaseConnString = ""; bool isSQl2005Installed = false;
         private bool isSQl2008R2Installed = false;
         private string bkpname = "";
@@ -1151,7 +1151,7 @@ namespace Application_Installer
             catch (Exception ex)
             {
                 Cursor.Current = Cursors.Arrow;
-                btnNextCheckSystem.Text = "Start";
+                btnNextInstalSql.Text = "Start";
                 ApplicationLog(txtInstalSql, ex.Message);
                 btnNextInstalSql.Focus();
                 btnNextInstalSql.Select();
@@ -1198,6 +1198,7 @@ namespace Application_Installer
                         {
                             conn.Open();
                             ExecuteQuery("IF Not EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'DravidorWH') begin Create Database DravidorWH end ", strconn);
+                            conn.Close();
                             // The loop ends once the connection opens. The create query's own
                             // result does not keep it going.
                             break;
@@ -1321,10 +1322,9 @@ namespace Application_Installer
                     #region For 32 bit
                     // The command line installs the default instance MSSQLSERVER with mixed
                     // authentication and with TCP and named pipes enabled, and waits for the
-                    // installer to exit. The sa password given here is the same literal that
-                    // DatabasePassword starts with. The connection below depends on the two
-                    // matching unless the dialog has changed the field.
-                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + @"\Applications\Sql Express 2008r2\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"SA_PASSWORD_PLACEHOLDER\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtCheckingSystem))
+                    // installer to exit. The sa password given here is DatabasePassword, which the
+                    // connection below uses.
+                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + @"\Applications\Sql Express 2008r2\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"" + DatabasePassword + "\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtInstalSql))
                     {
                         string strconn = "Data Source=" + serverName + ";Initial Catalog=" + databaseName + ";user=" + databaseUserName + ";password=" + DatabasePassword + ";";
                         string conname = GetLocalInstanceName();
@@ -1360,6 +1360,7 @@ namespace Application_Installer
                             ApplicationLog(txtInstalSql, "Error in Sql Installation : " + ex.Message.ToString());
                             return false;
                         }
+                        finally { conn.Close(); }
                     }
                     else
                     {
@@ -1454,6 +1455,7 @@ namespace Application_Installer
                                         databaseConnString = connSql;
                                         ApplicationLog(txtInstalSql, "Database Created..!!");
                                         ApplicationLog(txtInstalSql, "Sql express Logged in..!!");
+                                        return true;
                                     }
                                     else
                                     {
@@ -1520,7 +1522,7 @@ namespace Application_Installer
                   "   IF EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'DravidorWH' ) "
                 + "BEGIN  "
                 + "ALTER DATABASE [DravidorWH] SET Single_User WITH Rollback Immediate  "
-                + "BACKUP DATABASE [DravidorWH] TO DISK='" + installtionDrive.Replace("'", "''") + @"\DravidorSolutions\Backup\DravidorWH_" + DateTime.Now.ToString("ddmmyyy_hhmmss") + ".bak';"
+                + "BACKUP DATABASE [DravidorWH] TO DISK='" + installtionDrive.Replace("'", "''") + @"DravidorSolutions\Backup\DravidorWH_" + DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".bak';"
                 + "END "
                 + "RESTORE DATABASE DravidorWH "
                 + "FROM DISK = '" + bkpname.Replace("'", "''") + "'"

@@ -90,7 +90,7 @@ namespace Application_Installer
         /// </summary>
         string BackupdatabaseName = "Master";// database name in backup file
         string databaseUserName = "sa";
-        string DatabasePassword = "<sa-password>";
+        string DatabasePassword = System.Configuration.ConfigurationManager.AppSettings["eRetailSaPassword"];
         string databaseConnString = "";
 
         bool isSQl2005Installed = false;
@@ -1007,7 +1007,7 @@ namespace Application_Installer
             catch (Exception Ex)
             {
                 Cursor.Current = Cursors.Arrow;
-                btnNextCheckSystem.Text = "Start";
+                btnNextInstalSql.Text = "Start";
                 ApplicationLog(txtInstalSql, Ex.Message);
                 btnNextInstalSql.Focus();
                 btnNextInstalSql.Select();
@@ -1052,6 +1052,7 @@ namespace Application_Installer
                                          "begin " +
                                             "Create Database DravidoreRetail " +
                                          "end ", connString);
+                            conn1.Close();
 
                             break;
                         }
@@ -1154,7 +1155,7 @@ namespace Application_Installer
         /// MSSQLSERVER, with mixed-mode authentication and TCP and named pipes on.
         /// ReturnConnString's second attempt, "(local)" with Windows authentication, reaches this
         /// default instance, and /AddCurrentUserAsSqlAdmin gives the running user a login there.
-        /// Start failures are logged to the system-check box, since that is the box passed in.
+        /// Start failures are logged to the SQL page's box.
         /// </summary>
         private bool InstallSql2008R2()
         {
@@ -1163,7 +1164,7 @@ namespace Application_Installer
                 ApplicationLog(txtInstalSql, "\r\n________________________________________________________\r\nInstalling Sql Server 2008 R2");
                 if (System.IO.File.Exists(Directory.GetCurrentDirectory().ToString() + "\\Applications\\Sql Express 2008r2\\SQLEXPRADV_x86_ENU.exe"))
                 {
-                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + "\\Applications\\Sql Express 2008r2\\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"<sa-password>\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtCheckingSystem))
+                    if (InstallApplication(Directory.GetCurrentDirectory().ToString() + "\\Applications\\Sql Express 2008r2\\SQLEXPRADV_x86_ENU.exe", "/QS /ACTION=\"Install\" /SkipRules=\"RebootRequiredCheck\" /FEATURES=\"SQL,SSMS\"  /INSTANCENAME=\"MSSQLSERVER\" /SQLSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /AGTSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /ASSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /RSSVCACCOUNT=\"NT AUTHORITY\\SYSTEM\" /SQLSVCStartupType=\"Automatic\" /AddCurrentUserAsSqlAdmin /ENABLERANU=1 /SECURITYMODE=\"SQL\" /SAPWD=\"" + DatabasePassword + "\" /AGTSVCSTARTUPTYPE=\"Manual\" /NPENABLED=\"1\" /TCPENABLED=\"1\" /IACCEPTSQLSERVERLICENSETERMS=\"True\"", txtInstalSql))
                     {
                         string connString = "Data Source=" + serverName + ";Initial Catalog=" + databaseName + ";user=" + databaseUserName + ";password=" + DatabasePassword + ";";
                         string lclServerName = GetLocalInstanceName();
@@ -1201,6 +1202,7 @@ namespace Application_Installer
                             ApplicationLog(txtInstalSql, "Error in Sql Installation : " + Ex.Message.ToString());
                             return false;
                         }
+                        finally { conn1.Close(); }
                     }
                     else
                     {
@@ -1282,6 +1284,7 @@ namespace Application_Installer
                                     databaseConnString = connString;
                                     ApplicationLog(txtInstalSql, "Database Created..!!");
                                     ApplicationLog(txtInstalSql, "Sql express Logged in..!!");
+                                    return true;
                                 }
                                 else
                                 {
@@ -1337,7 +1340,7 @@ namespace Application_Installer
                 // authentication through ReturnConnString, not the credentials entered in the
                 // dialog.
                 if (ExecuteQuery("   IF EXISTS ( SELECT [name] FROM sys.databases WHERE [name] = 'DravidoreRetail' ) BEGIN " +
-                   " ALTER DATABASE [DravidoreRetail] SET Single_User WITH Rollback Immediate  BACKUP DATABASE [DravidoreRetail] TO DISK='" + installtionDrive + "\\DravidorSolutions\\Backup\\SoftbizeRetail_" + System.DateTime.Now.ToString("ddmmyyy_hhmmss") + ".bak';" +
+                   " ALTER DATABASE [DravidoreRetail] SET Single_User WITH Rollback Immediate  BACKUP DATABASE [DravidoreRetail] TO DISK='" + installtionDrive + "DravidorSolutions\\Backup\\SoftbizeRetail_" + System.DateTime.Now.ToString("ddMMyyyy_HHmmss") + ".bak';" +
                     "END" +
                     " RESTORE DATABASE DravidoreRetail FROM DISK = '" + bkpname.Replace("'", "''") + "' WITH MOVE '" + BackupdatabaseName.Replace("'", "''") + "' TO  '" + installtionDrive + "DravidorSolutions\\SoftbizeRetail\\Database\\SoftbizeRetail.mdf',MOVE '" + BackupdatabaseName.Replace("'", "''") + "_log'  TO '" + installtionDrive + "DravidorSolutions\\SoftbizeRetail\\Database\\SoftbizeRetail_log.ldf', Replace " +
                     "  ALTER DATABASE [DravidoreRetail] SET Multi_User ;", ""))

@@ -169,7 +169,8 @@ namespace Application_Installer.Tests
             string unpacked = Payload.Drive(@"C:\AdvancedRx\AdvancedRx_SSClient");
             Directory.CreateDirectory(unpacked);
             File.WriteAllText(Path.Combine(unpacked, "AdvancedRx.exe"), p.ProgramText);
-            // With SQL Native Client installed the login dialog is shown until the server answers.
+            // With SQL Native Client installed the login dialog is shown until the server answers;
+            // the login entered there, password included, is the one the install uses.
             string nativeClient = @"SOFTWARE\Microsoft\Microsoft SQL Server 2008 Redist\SQLNCLI10\1033\CurrentVersion\";
             Microsoft.Win32.Registry.LocalMachine.CreateSubKey(nativeClient).Close();
             try
@@ -189,6 +190,7 @@ namespace Application_Installer.Tests
                             logins++;
                             login.txtServerName.Text = logins == 1 ? "127.0.0.1,1" : "(local)";
                             login.txtUserName.Text = "sa";
+                            login.txtPassword.Text = "typed";
                             login.DialogResult = DialogResult.OK;
                         });
                         ApplicationInstaller installer = OpenTab(4);
@@ -197,6 +199,7 @@ namespace Application_Installer.Tests
                         Assert.Contains(@"C:\AdvancedRx\AdvancedRx_SSClient.rar Already Downloaded or Unzipped already.", Ui.Get<ListBox>(installer, "listBox1").Items.Cast<string>());
                     });
                     Assert.Equal(2, logins);
+                    Assert.Equal("typed", ClsGeneral.DatabasePassword);
                     Assert.Equal("from package", Payload.Query("SELECT Name FROM Patient", "WinRx").Rows[0][0]);
                 }
             }

@@ -207,6 +207,36 @@ namespace Application_Installer.Tests
                 Assert.Equal("from payload", Payload.Query("SELECT Name FROM Item", "DravidorPOS").Rows[0][0]);
             }
 
+            // An older local server, and a login naming a 2008 R2 server: with No to the upgrade
+            // and Yes to the scripts, DravidorPOS is created there and the step turns to Next.
+            Servers older = Servers.Sql("10.00.1600.22"), newer = null;
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Ui.Answer(f =>
+                    {
+                        Form2 login = f as Form2;
+                        if (login != null)
+                        {
+                            if (newer == null) { older.Dispose(); newer = Servers.Sql(); }
+                            login.txtUserName.Text = "sa";
+                            login.DialogResult = DialogResult.OK;
+                        }
+                        else if (Ui.IsMessageBox(f)) Ui.Press(f, Ui.MessageText(f).Contains("new installation") ? "No" : Ui.MessageText(f).Contains("Manually") ? "Yes" : "OK");
+                    });
+                    frmeMedzPOS wizard = PosWizardOnSqlPage();
+                    Ui.Click(wizard, "btnNextInstalSql");
+                    Assert.True("Next" == SqlButton(wizard), Ui.Get<RichTextBox>(wizard, "txtInstalSql").Text);
+                });
+                Assert.Single(Payload.Query("SELECT name FROM sys.databases WHERE name = 'DravidorPOS'").Rows);
+            }
+            finally
+            {
+                older.Dispose();
+                if (newer != null) newer.Dispose();
+            }
+
             // No server: the bundled SQL Express setup (here it starts the stand-in), then the restore.
             string pid = Path.Combine(p.Folder, "server.pid");
             p.File_("Applications/Sql Express 2008r2/SQLEXPRADV_x86_ENU.exe", "#!/bin/bash\necho \"$(basename \"$0\") $*\" >> '" + p.Log + "'\n" +
