@@ -102,12 +102,7 @@ namespace Application_Installer
                         else
                         {
                             ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                            if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chbFiles.Items[i].ToString() + ".rar", localUnzipPath))
-                            {
-                                File.Delete(localZippath);
-                                Directory.Delete(localUnzipPath, true);
-                                ExitApplication("Extracting Error " + localZippath);
-                            }
+                            UnpackPackage(@"C:\AdvancedRx\" + chbFiles.Items[i].ToString() + ".rar", localUnzipPath);
                         }
                     }
                     else
@@ -300,6 +295,20 @@ namespace Application_Installer
             Environment.Exit(1);
         }
 
+        /// <summary>
+        /// Unpacks a downloaded package; a package that fails is removed with its folder, so that
+        /// a later run downloads it again, and the installer exits.
+        /// </summary>
+        private void UnpackPackage(string localZippath, string localUnzipPath)
+        {
+            if (!ClsGeneral.UnRAR(localZippath, localUnzipPath))
+            {
+                File.Delete(localZippath);
+                Directory.Delete(localUnzipPath, true);
+                ExitApplication("Extracting Error " + localZippath);
+            }
+        }
+
         private void btnExit_Click(object sender, EventArgs e)
         {
             if (MessageBox.Show("Do you want to exit. (Y/N)", "Exit", MessageBoxButtons.YesNo) == DialogResult.Yes) Application.Exit();
@@ -362,12 +371,7 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chksscsi.Items[i].ToString() + ".rar", localUnzipPath))
-                                {
-                                    File.Delete(localZippath);
-                                    Directory.Delete(localUnzipPath, true);
-                                    ExitApplication("Extracting Error " + localZippath);
-                                }
+                                UnpackPackage(@"C:\AdvancedRx\" + chksscsi.Items[i].ToString() + ".rar", localUnzipPath);
                             }
                         }
                         else
@@ -463,12 +467,7 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkFSI.Items[i].ToString() + ".rar", localUnzipPath))
-                                {
-                                    File.Delete(localZippath);
-                                    Directory.Delete(localUnzipPath, true);
-                                    ExitApplication("Extracting Error " + localZippath);
-                                }
+                                UnpackPackage(@"C:\AdvancedRx\" + chkFSI.Items[i].ToString() + ".rar", localUnzipPath);
                             }
                         }
                         else
@@ -539,12 +538,7 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkPSI.Items[i].ToString() + ".rar", localUnzipPath))
-                                {
-                                    File.Delete(localZippath);
-                                    Directory.Delete(localUnzipPath, true);
-                                    ExitApplication("Extracting Error " + localZippath);
-                                }
+                                UnpackPackage(@"C:\AdvancedRx\" + chkPSI.Items[i].ToString() + ".rar", localUnzipPath);
                             }
                         }
                         else
@@ -615,12 +609,7 @@ namespace Application_Installer
                             else
                             {
                                 ClsGeneral.ApplicationLog(listBox1, localZippath + @" Downloaded Succesfully.");
-                                if (!ClsGeneral.UnRAR(@"C:\AdvancedRx\" + chkCSI.Items[i].ToString() + ".rar", localUnzipPath))
-                                {
-                                    File.Delete(localZippath);
-                                    Directory.Delete(localUnzipPath, true);
-                                    ExitApplication("Extracting Error " + localZippath);
-                                }
+                                UnpackPackage(@"C:\AdvancedRx\" + chkCSI.Items[i].ToString() + ".rar", localUnzipPath);
                             }
                         }
                         else
