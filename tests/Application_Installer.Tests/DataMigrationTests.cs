@@ -111,6 +111,18 @@ namespace Application_Installer.Tests
                         Assert.Equal("Invalid sql server name.", Ui.Messages.Last());
                         Assert.False(File.Exists(Payload.Drive(@"C:\DataMigrationDB")));
 
+                        // A listed server that refuses the sa login: the schema step fails there
+                        // and creates nothing on the local server instead.
+                        form.Close();
+                        form = Open(1, 0);
+                        ComboBox servers = Ui.Get<ComboBox>(form, "ddlSqlServerName");
+                        DataRow refusing = ((DataTable)servers.DataSource).Rows.Add();
+                        refusing["SqlServerName"] = refusing["SqlServerInstance"] = "127.0.0.1,1";
+                        servers.SelectedIndex = servers.Items.Count - 1;
+                        Ui.Click(form, "btnCreateFDBSchema");
+                        Assert.Contains("Error on Create Data Migration Schema", Ui.Get<RichTextBox>(form, "txtInstallLog").Text);
+                        Assert.Empty(Payload.Query("SELECT name FROM sys.databases WHERE name = 'DataMigrationDB'").Rows);
+
                         // The export is not on the FTP server: the error is logged and nothing loads.
                         form.Close();
                         form = Open(1, -1);
