@@ -111,7 +111,6 @@ namespace Application_Installer
                             {
                                 if (filePath != "")
                                 {
-                                    FileInfo file = new FileInfo(filePath);
                                     try
                                     {
                                         ApplicationLog(txtInstalSql, filePath + " and " + servername);

@@ -141,7 +141,6 @@ namespace Application_Installer
                             {
                                 if (val != "")
                                 {
-                                    FileInfo fs = new FileInfo(val);
                                     try
                                     {
                                         ApplicationLog(txtInstalSql, val + " and " + servername);

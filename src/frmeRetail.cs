@@ -149,7 +149,6 @@ namespace Application_Installer
                             {
                                 if (filepath != "")
                                 {
-                                    FileInfo obFileInfo = new FileInfo(filepath);
                                     try
                                     {
                                         ApplicationLog(txtInstalSql, filepath + " and " + servername);
