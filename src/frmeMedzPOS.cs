@@ -539,13 +539,13 @@ namespace Application_Installer
         private void CreateApplicationShortCut(string LinkName, string AppPath, string AppNameWithPath, string AppDescrition)
         {
             string deskTopPath = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
-            IWshRuntimeLibrary.WshShell L_WshRuntimeLibrary_WshShell = new IWshRuntimeLibrary.WshShellClass();
+            IWshRuntimeLibrary.WshShell wshShell = new IWshRuntimeLibrary.WshShellClass();
             string linkPath = deskTopPath + "\\" + LinkName;
-            IWshShortcut L_WshShortCut = (IWshShortcut)L_WshRuntimeLibrary_WshShell.CreateShortcut(linkPath);
-            L_WshShortCut.Description = AppDescrition;
-            L_WshShortCut.WorkingDirectory = AppPath;
-            L_WshShortCut.TargetPath = AppNameWithPath;
-            L_WshShortCut.Save();
+            IWshShortcut shortcut = (IWshShortcut)wshShell.CreateShortcut(linkPath);
+            shortcut.Description = AppDescrition;
+            shortcut.WorkingDirectory = AppPath;
+            shortcut.TargetPath = AppNameWithPath;
+            shortcut.Save();
         }
 
         public static string EncodePassword(string TextToBeEncrypted)
