@@ -728,13 +728,13 @@ namespace Application_Installer
                         string[] subKeyNames = obkey.GetSubKeyNames();
                         if (subKeyNames != null)
                         {
-                            string ax = "";
+                            string versions = "";
                             foreach (string strRelease in subKeyNames)
                             {
                                 try
                                 {
                                     if (strRelease.Trim() == "") { continue; }
-                                    ax = ax + strRelease + ",";
+                                    versions = versions + strRelease + ",";
                                 }
                                 catch { }
                             }
@@ -744,11 +744,11 @@ namespace Application_Installer
                             // Three cases throw and end in the catch: a name that does not parse,
                             // an empty subkey list, or a missing NDP key. The catch treats the
                             // framework as missing and installs it.
-                            double textstrrelease = System.Convert.ToDouble(subKeyNames[subKeyNames.Length - 1].Remove(0, 1), System.Globalization.CultureInfo.InvariantCulture);
+                            double frameworkVersion = System.Convert.ToDouble(subKeyNames[subKeyNames.Length - 1].Remove(0, 1), System.Globalization.CultureInfo.InvariantCulture);
 
-                            ApplicationLog(txtCheckingSystem, ".Net Framework : " + ax + " is Already Exist.");
+                            ApplicationLog(txtCheckingSystem, ".Net Framework : " + versions + " is Already Exist.");
 
-                            if (textstrrelease >= 3.5)
+                            if (frameworkVersion >= 3.5)
                             {
                                 IsNetFrameworkIstalled = true;
                             }
