@@ -155,27 +155,27 @@ namespace Application_Installer
                 DataRow drow;
                 string zipname = "";
 
-                DataTable dsDBMirror = new DataTable();
-                if (dsDBMirror.Columns["ClientName"] == null)
+                DataTable dtClientName = new DataTable();
+                if (dtClientName.Columns["ClientName"] == null)
                 {
-                    dsDBMirror.Columns.Add("ClientName", typeof(String));
-                    dsDBMirror.Columns.Add("ClientPath", typeof(String));
+                    dtClientName.Columns.Add("ClientName", typeof(String));
+                    dtClientName.Columns.Add("ClientPath", typeof(String));
                 }
 
                 // Trial mode offers one fixed entry with no placeholder row, so index 0 is a real
                 // choice; btnConnection_Click skips the client check in trial mode to match.
                 if (IsTrail)
                 {
-                    DataRow desrow = dsDBMirror.NewRow();
+                    DataRow desrow = dtClientName.NewRow();
                     desrow["ClientPath"] = "AdvancedRxTrail";
                     desrow["ClientName"] = "AdvancedRx";
 
-                    dsDBMirror.Rows.InsertAt(desrow, 0);
+                    dtClientName.Rows.InsertAt(desrow, 0);
 
 
-                    dsDBMirror.AcceptChanges();
+                    dtClientName.AcceptChanges();
 
-                    ddlClientName.DataSource = dsDBMirror;
+                    ddlClientName.DataSource = dtClientName;
                     ddlClientName.DisplayMember = "ClientName";
                     ddlClientName.ValueMember = "ClientPath";
                     ddlClientName.SelectedIndex = 0;
@@ -216,13 +216,13 @@ namespace Application_Installer
                                         if (zipname.ToLower().Trim() == "CloudBackupApp_old".ToLower())
                                             continue;
 
-                                        drow = dsDBMirror.NewRow();
+                                        drow = dtClientName.NewRow();
                                         drow["ClientName"] = zipname.Trim();
                                         drow["ClientPath"] = zipname.Trim();
 
 
 
-                                        dsDBMirror.Rows.Add(drow);
+                                        dtClientName.Rows.Add(drow);
                                     }
                                 }
                                 catch
@@ -232,20 +232,20 @@ namespace Application_Installer
                         }
                     }
 
-                    if (dsDBMirror != null)
+                    if (dtClientName != null)
                     {
                         // Placeholder with value "0" at index 0; btnConnection_Click treats
                         // SelectedIndex 0 as no choice, so this row must stay first.
-                        DataRow desrow = dsDBMirror.NewRow();
+                        DataRow desrow = dtClientName.NewRow();
                         desrow["ClientPath"] = "0";
                         desrow["ClientName"] = "Select Client";
 
-                        dsDBMirror.Rows.InsertAt(desrow, 0);
+                        dtClientName.Rows.InsertAt(desrow, 0);
 
 
-                        dsDBMirror.AcceptChanges();
+                        dtClientName.AcceptChanges();
 
-                        ddlClientName.DataSource = dsDBMirror;
+                        ddlClientName.DataSource = dtClientName;
                         ddlClientName.DisplayMember = "ClientName";
                         ddlClientName.ValueMember = "ClientPath";
                         ddlClientName.SelectedIndex = 0;
@@ -264,16 +264,16 @@ namespace Application_Installer
         {
             try
             {
-                string ServerServerName = @"";
+                string serverName = @"";
 
                 // An empty connection string makes GetDataTable choose one through
                 // ReturnConnString.
                 DataTable dt = GetDataTable("SELECT SERVERPROPERTY('ServerName') as 'SERVERNAME'", "");
                 if (dt.Rows.Count > 0)
                 {
-                    ServerServerName = dt.Rows[0]["SERVERNAME"].ToString();
+                    serverName = dt.Rows[0]["SERVERNAME"].ToString();
                 }
-                return ServerServerName;
+                return serverName;
             }
             catch
             {
@@ -366,7 +366,6 @@ namespace Application_Installer
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                List<string> str = new List<string>();
                 // Uses SQL authentication as "sa" against the chosen server.
                 // GetSchema("Databases") returns a table with a database_name column, which the
                 // database list binds to. On failure the message is shown and null is returned.
@@ -374,8 +373,7 @@ namespace Application_Installer
                 sqlBuilder.DataSource = SelectedServer;
                 sqlBuilder.UserID = "sa";
                 sqlBuilder.Password = AdvancedRxInstallationProcess.GetSqlPassword();
-                string _SPEFDatabaseConnect = sqlBuilder.ToString();
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(_SPEFDatabaseConnect);
+                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(sqlBuilder.ToString());
 
                 conn.Open();
                 DataTable databases = conn.GetSchema("Databases");
@@ -462,16 +460,16 @@ namespace Application_Installer
                     Cursor.Current = Cursors.WaitCursor;
 
                     // The selected value is the full "server\instance" string built in Load.
-                    DataTable dsA1 = GetAllDatabase(ddlSqlServerName.SelectedValue.ToString().Trim());
-                    if (dsA1 != null)
+                    DataTable dtDatabase = GetAllDatabase(ddlSqlServerName.SelectedValue.ToString().Trim());
+                    if (dtDatabase != null)
                     {
-                        DataRow dr = dsA1.NewRow();
+                        DataRow dr = dtDatabase.NewRow();
                         dr["database_name"] = "0";
                         dr["database_name"] = "Select Sql DB Name";
 
-                        dsA1.Rows.InsertAt(dr, 0);
-                        dsA1.AcceptChanges();
-                        ddlSqlDBName.DataSource = dsA1;
+                        dtDatabase.Rows.InsertAt(dr, 0);
+                        dtDatabase.AcceptChanges();
+                        ddlSqlDBName.DataSource = dtDatabase;
                         ddlSqlDBName.DisplayMember = "database_name";
                         ddlSqlDBName.ValueMember = "database_name";
                         ddlSqlDBName.SelectedIndex = 0;
