@@ -19,7 +19,7 @@ namespace Application_Installer.Tests
 
         public Payload()
         {
-            // Each job starts from empty drives and an empty desktop, both in the temporary root
+            // Each test starts from empty drives and an empty desktop, both in the temporary root
             // that scripts/test.sh makes (WINDOWS_DRIVES and HOME under it).
             string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
             if (Servers.Drives == null || !desktop.StartsWith(Path.GetDirectoryName(Servers.Drives) + "/"))

@@ -8,7 +8,7 @@ using System.Threading;
 namespace Application_Installer.Tests
 {
     /// <summary>
-    /// Starts the servers a job talks to, as the README's start script does: the SQL Server
+    /// Starts the servers the installers talk to, as the README's start script does: the SQL Server
     /// stand-in, an FTP server and an HTTP server on the addresses of src/App.config.
     /// </summary>
     sealed class Servers : IDisposable
